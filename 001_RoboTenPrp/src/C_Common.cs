@@ -264,7 +264,7 @@ namespace RoboTenPrp
         /// </summary>
         /// <param name="dtModified"></param>
         /// <param name="lsDeletedId"></param>
-        public static void SaveDB(System.Data.DataTable dtModified, List<string> lsDeletedId)
+        public static void SaveDB(System.Data.DataTable dtModified, List<string> lsDeletedId = null)
         {
             SQLiteOrderCommon SQLManager = new SQLiteOrderCommon();
             //修正ファイルの書き出し

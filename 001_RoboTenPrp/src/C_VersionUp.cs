@@ -56,7 +56,7 @@ namespace RoboTenPrp
             try
             {
                 // 現在のファイルをバックアップ
-                string bffn = sqlWord.db_path.Replace(".", "_cp.");	// バックアップファイル名
+                string bffn = Path.Combine(Path.GetDirectoryName(sqlWord.db_path), Path.GetFileName(sqlWord.db_path).Replace(".", "_cp."));	// バックアップファイル名
                 // The file is moved away before CreateDB so that a fresh file is made at the
                 // original path. The backup is deleted only after the copy returns without
                 // throwing.
@@ -124,7 +124,7 @@ namespace RoboTenPrp
             try
             {
                 // 現在のファイルをバックアップ
-                string bffn = sqlOrder.db_path.Replace(".", "_cp.");	// バックアップファイル名
+                string bffn = Path.Combine(Path.GetDirectoryName(sqlOrder.db_path), Path.GetFileName(sqlOrder.db_path).Replace(".", "_cp."));	// バックアップファイル名
                 File.Move(sqlOrder.db_path, bffn);
 
                 //新規ファイルの作成

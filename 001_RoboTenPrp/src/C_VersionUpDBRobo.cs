@@ -183,7 +183,7 @@ namespace RoboTenPrp
         /// <summary>
         /// Insert文、update文、Delete文を実行した時の行数を返します
         /// </summary>
-        public int ExecuteNonQuery(string sql, List<SQLiteParameter> paramlist)
+        public int ExecuteNonQuery(string sql, List<SQLiteParameter> paramlist = null)
         {
             try
             {
@@ -218,7 +218,7 @@ namespace RoboTenPrp
         /// <summary>
         /// Select文を実行し、SQLiteDataReaderを返します。コネクションはCloseしないので対応してください
         /// </summary>
-        public SQLiteDataReader ExecuteReader(string sql, List<SQLiteParameter> paramlist)
+        public SQLiteDataReader ExecuteReader(string sql, List<SQLiteParameter> paramlist = null)
         {
             try
             {
@@ -241,7 +241,7 @@ namespace RoboTenPrp
         /// <summary>
         /// Select文を実行し、DataTableに格納します。
         /// </summary>
-        public DataTable ExecuteDataTable(string sql, List<SQLiteParameter> paramlist)
+        public DataTable ExecuteDataTable(string sql, List<SQLiteParameter> paramlist = null)
         {
             DataTable dt = new DataTable();
             using (SQLiteConnection conn = new SQLiteConnection(connectionstring))

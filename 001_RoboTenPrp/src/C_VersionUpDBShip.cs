@@ -41,7 +41,7 @@ namespace RoboTenPrp
 
             try
             {
-                string DB_OLD = sqlShip.db_path.Replace(".", "_cp.");
+                string DB_OLD = Path.Combine(Path.GetDirectoryName(sqlShip.db_path), Path.GetFileName(sqlShip.db_path).Replace(".", "_cp."));
                 File.Move(sqlShip.db_path, DB_OLD);
                 sqlShip.CreateDB();
                 C_DB_etc c = new C_DB_etc();

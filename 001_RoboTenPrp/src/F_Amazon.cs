@@ -209,6 +209,7 @@ namespace RoboTenPrp
             //項目
             int b, c, e;  //クーポン利用額,代引き手数料,ギフト包装料
             string strWork = "";
+            string strOrderNo = ""; //受注番号の判定用（strWorkは備考の作成にも使うため別にする）
             int intRNo = 0; //カウント用
             DateTime Kinouhiduke;   //配送希望日格納用
 
@@ -216,7 +217,7 @@ namespace RoboTenPrp
             foreach (DataRow dr_item in data_t.Rows)
             {
                 //受注番号の判定
-                if (strWork != "" && strWork != dr_item["order-id"].ToString())
+                if (strOrderNo != "" && strOrderNo != dr_item["order-id"].ToString())
                 {
                     intOrderID += 1;
                     intRNo = 1;
@@ -226,7 +227,7 @@ namespace RoboTenPrp
                     intRNo++;
                 }
 
-                strWork = dr_item["order-id"].ToString();
+                strOrderNo = dr_item["order-id"].ToString();
 
                 //行の追加
                 dr = dtOrder.NewRow();

@@ -46,7 +46,6 @@ namespace RoboTenPrp {
 
         System.Text.Encoding enc = System.Text.Encoding.GetEncoding("shift_jis");
 
-        private System.ComponentModel.IContainer components = null;
 
 		private System.Windows.Forms.SplitContainer splitContainer1;
 		private System.Windows.Forms.DataGridView dGridV;
@@ -503,7 +502,7 @@ namespace RoboTenPrp {
 
             iRow = dtOrder.Select("Check = 1 and 分類='Yahoo!ショッピング'", "受注番号,受注連番");
             if (iRow.Length > 0) {
-				DataView dv2 = new DataView();
+				DataView dv2 = new DataView(dtOrder);
                 F_Yahoo_CSV frm = new F_Yahoo_CSV(dv2,0);
 				frm.Y_CSVmoney( iRow);
                 frm.Dispose();

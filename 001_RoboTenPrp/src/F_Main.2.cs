@@ -154,6 +154,29 @@ namespace RoboTenPrp
 
         private void PBYahooUp_Click(object sender, EventArgs e)
         {
+            using (F_YahooShip f_ys = new F_YahooShip(dtOrder_all)) f_ys.ShowDialog(this);
+        }
+
+        private void PBYa_request_Click(object sender, EventArgs e)
+        {
+            using (F_YahooRequest f_yr = new F_YahooRequest()) f_yr.ShowDialog(this);
+        }
+
+        private void PBRMSList_Click(object sender, EventArgs e)
+        {
+            RMSRead(dtConfig.Rows[0]["読込Status"].ToString());
+        }
+
+        private void PBRMSUp_Click(object sender, EventArgs e)
+        {
+            using (F_RakutenMove f_rm = new F_RakutenMove(dgvMain)) f_rm.ShowDialog(this);
+        }
+
+        private void 受注入力ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            F_DataInput f_di = new F_DataInput(new DataGridView { DataSource = new BindingSource(dtOrder_all, "") });
+            if (f_di.ShowDialog(this) == DialogResult.OK) treeView1_Dysp(treeView1.SelectedNode.Name);
+            f_di.Dispose();
         }
 
         private void PBRMSrequest_Click(object sender, EventArgs e)

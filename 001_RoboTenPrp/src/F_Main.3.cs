@@ -298,6 +298,8 @@ namespace RoboTenPrp
                     }
                 }
             }
+            // MonoのBindingSourceは渡されたDataViewの並びと絞り込みを消すので、それらより先に渡す
+            bsOrder.DataSource = dv;
 
             switch (dtRoboF.Rows[0]["sort_ONOFF"].ToString())
             {
@@ -318,7 +320,9 @@ namespace RoboTenPrp
             else
                 dv.RowFilter = "ロボ店長ステータス='" + Node_Name + @"'";
             dgvMain.DataSource = dv;
-            bsOrder.DataSource = dv;
+            // Monoでは先に足したステータス列が先頭に残るので、.NETと同じく項目の位置へ移す（CSV保存の列順）
+            DataGridViewColumn cRSta = dgvMain.Columns["ロボ店長ステータス"];
+            if (cRSta.Index != dv.Table.Columns[cRSta.Name].Ordinal) { dgvMain.Columns.Remove(cRSta); dgvMain.Columns.Insert(dv.Table.Columns[cRSta.Name].Ordinal, cRSta); }
             bindingNavigator1.BindingSource = bsOrder;    
             
             dgvMain.Columns[@"分類"].DisplayIndex = 1;
@@ -423,8 +427,7 @@ namespace RoboTenPrp
                     System.IO.File.Copy(sqlWord.db_path, s_file + "\\wordlist_p.db");
                     System.IO.File.Copy(sqlShip.db_path, s_file + "\\ship_p.db");
                     System.IO.File.Copy(sqlRobo.db_path, s_file + "\\robo_p.db");
-                    string schemapass = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\SampleVendor\\ロボ店長Pro\\";
-                    System.IO.File.Copy(schemapass + "mail_p.db", s_file + "\\mail_p.db");
+                    System.IO.File.Copy(new SQLiteMailCommon().db_path, s_file + "\\mail_p.db");
                     System.IO.File.Copy(sqlOrder.db_path, s_file + "\\order_p.db");
                 }
                 catch (Exception e)

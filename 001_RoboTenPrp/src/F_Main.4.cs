@@ -84,11 +84,11 @@ namespace RoboTenPrp
                     case 2:
                         DataTable dtCord = new DataTable();
                         C_Csv_kobetu cs2 = new C_Csv_kobetu();
-                        string[] csc2 = new string[] { dtConfig2.Rows[0]["会社名"].ToString(), dtFile.Rows[0]["hokusyo_CSV読込み"].ToString() };
+                        string[] csc2 = new string[] { dtConfig2.Rows[0]["会社名"].ToString(), dtFile.Rows[0]["dalvitec_CSV読込み"].ToString() };
                         if (cs2.CsvRead_kobetu(dtCord, csc2))
                         {
                             In_cord(dtCord);
-                            dtFile.Rows[0]["hokusyo_CSV読込み"] = csc2[1];
+                            dtFile.Rows[0]["dalvitec_CSV読込み"] = csc2[1];
                             sqlRobo.ExecuteNonQuery("DELETE FROM 個別_fileT", null);
                             sqlRobo.ExecuteNonQuery_insert("個別_fileT", dtFile);
                         }

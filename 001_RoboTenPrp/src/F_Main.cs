@@ -52,6 +52,7 @@ namespace RoboTenPrp
             dtRepl = sqlWord.ExecuteDataTable("select * from 置換T", null);
             dtExcept = sqlWord.ExecuteDataTable("select * from 除外T", null);
             dtYamato = sqlShip.ExecuteDataTable("select * from ヤマトT where ID=1", null);
+            ChangeVisibilityB2Web();
             dtConfig = sqlConfig.ExecuteDataTable("select * from 楽天T", null);
             dtConfig2 = sqlConfig.ExecuteDataTable("select * from 共通T", null);
             dtOrder_all = sqlOrder.ExecuteDataTable("select * from 受注T where ロボ店長ステータス<>'処理済'", null);//ALL
@@ -116,6 +117,8 @@ namespace RoboTenPrp
         // tree_view表示の制御
         private void treeView_set()
         {
+            // MonoのClearは選択中のノードを消すと次のノードを選び直す(AfterSelect)ので、先に選択を外す
+            treeView1.SelectedNode = null;
             treeView1.Nodes.Clear();
             for (int rr = 0; rr < dtSstatus_robo.Rows.Count; rr++)
             {
@@ -383,11 +386,13 @@ namespace RoboTenPrp
         // B2csv読込
         private void b2csvToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            using (F_YamatoB2Web f_b2w = new F_YamatoB2Web(dgvMain, F_YamatoB2Web.B2_PROCESS_READCSV)) f_b2w.ShowDialog(this);
         }
 
         // B2web
         private void b2ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            using (F_YamatoB2Web f_b2w = new F_YamatoB2Web(dgvMain, F_YamatoB2Web.B2_PROCESS_GETNUMBER)) f_b2w.ShowDialog(this);
         }
 
         // SelectMainTableボタン

@@ -5,7 +5,7 @@ namespace RoboTenPrp
 {
     public partial class F_MarkCode : Form
     {
-        const int ERROR_COUNT_MAX = 5;
+        internal const int ERROR_COUNT_MAX = 5;
 
         private int ErrCnt = 0;
         private C_MarkKey KeyCtrl = new C_MarkKey();

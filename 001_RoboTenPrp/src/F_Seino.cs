@@ -432,7 +432,7 @@ namespace RoboTenPrp
                             }
                             else
                             {
-                                ret_flg |= 10;
+                                ret_flg |= 8;
                                 MessageBox.Show("ロボ店長のID： " + val1 + ") のデータが\n存在しません。" + "\n\n" + "ID番号をメモして、後で確認してください。", "データなし", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                         }
@@ -442,12 +442,12 @@ namespace RoboTenPrp
             switch (ret_flg)
             {
                 case 1:
-                case 11: 
+                case 9: 
                     DialogResult = DialogResult.OK;
                     MessageBox.Show("西濃運輸の配送番号をコピーしました。", "終了", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     break;
                 case 2:
-                case 12:
+                case 10:
                     DialogResult = DialogResult.Retry;
                     MessageBox.Show("西濃運輸の配送番号をコピーしました。", "終了", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     break;

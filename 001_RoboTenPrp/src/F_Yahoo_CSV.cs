@@ -352,9 +352,9 @@ namespace RoboTenPrp
 
         private void CSV_suu()
         {
-            var saveNo = new C_CsvFile(14);
+            var saveNo = new C_CsvFile(17);
 
-            string _filepath = saveNo.Write(14);
+            string _filepath = saveNo.Write(17);
             if (_filepath == "") return;
 
 

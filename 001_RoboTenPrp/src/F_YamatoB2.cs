@@ -832,7 +832,7 @@ namespace RoboTenPrp
                             }
                             else
                             {
-                                checkFlg |= 10;
+                                checkFlg |= 8;
                                 System.Windows.Forms.MessageBox.Show("ロボ店長のID： " + s_str[1] + "(受注連番：" + s_str[0] + ") のデータが\n" +
                                     "メイン画面に表示されている中に存在しません。\n\nID番号をメモして、後で確認してください。", "データなし", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
@@ -842,17 +842,17 @@ namespace RoboTenPrp
                 btn_Csv_R.Enabled = true;
                 switch (checkFlg) {
                     case 1:
-                    case 11:
+                    case 9:
                         this.DialogResult = System.Windows.Forms.DialogResult.OK;
                         System.Windows.Forms.MessageBox.Show("ヤマト運輸の配送番号をコピーしました。", "終了", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         break;
                     case 2:
-                    case 12:
+                    case 10:
                         this.DialogResult = System.Windows.Forms.DialogResult.Retry;
                         System.Windows.Forms.MessageBox.Show("ヤマト運輸の配送番号をコピー(他のステータスを含む)", "終了", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         break;
                     case 3:
-                    case 13:
+                    case 11:
                         this.DialogResult = System.Windows.Forms.DialogResult.OK;
                         System.Windows.Forms.MessageBox.Show("ヤマト運輸の配送番号をコピー(他のステータス/他の配送会社は変更されません)", "終了", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         break;
@@ -888,7 +888,7 @@ namespace RoboTenPrp
                     }
                     if (dtB2.Rows.Count > 0)
                     {
-                        dgvB2.DataSource = "";
+                        dgvB2.DataSource = null;
                         dgvB2.Columns.Clear();
                         MessageBox.Show("正常にデータを読み込みました。", "読み込み終了", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return true;
@@ -938,7 +938,7 @@ namespace RoboTenPrp
             if (e.Exception != null)
             {
                 String ColumnName = this.dgvB2.Columns[e.ColumnIndex].Name;
-                string Cunae = dgvB2.Rows[e.RowIndex].Cells["注文者氏名"].Value.ToString();
+                string Cunae = dgvB2.Rows[e.RowIndex].Cells["お届け先名"].Value.ToString();
                 string MsgText = "";
                 switch (ColumnName)
                 {

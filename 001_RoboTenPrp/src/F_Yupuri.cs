@@ -837,7 +837,7 @@ namespace RoboTenPrp
 							}
 							C_Common.SaveDB(dtord);
 						}else{
-							flg |= 0x0a;
+							flg |= 0x08;
 							MessageBox.Show("ロボ店長のID： " + bb[1] + "(受注連番："+bb[0]+") のデータが\nメイン画面に表示されている中に存在しません。\n\n"
 							                +"ID番号をメモして、後で確認してください。","データなし",MessageBoxButtons.OK,MessageBoxIcon.Error);
 						}
@@ -848,10 +848,10 @@ namespace RoboTenPrp
 				dgvMain.DataSource = dv;
 				
 				btnRead.Enabled = true;
-				if(flg == 1 || flg == 0x0b){
+				if(flg == 1 || flg == 0x09){
 					DialogResult = DialogResult.OK;
 					MessageBox.Show("日本郵便の配送番号をコピーしました。", "終了", MessageBoxButtons.OK, MessageBoxIcon.Information);
-				}else if(flg == 2 || flg ==0x0c)
+				}else if(flg == 2 || flg ==0x0a)
 				{
 					DialogResult = DialogResult.Retry;
 					MessageBox.Show("日本郵便の配送番号をコピーしました。", "終了", MessageBoxButtons.OK, MessageBoxIcon.Information);

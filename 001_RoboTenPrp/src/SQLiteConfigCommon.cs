@@ -213,9 +213,9 @@ namespace RoboTenPrp
                 sb.AppendLine(@"Col46=クーポン利用方法 Text");
                 sb.AppendLine(@"Col47=クーポン利用額 Integer");
                 sb.AppendLine(@"Col48=商品名 Text");
-                sb.AppendLine(@"Col49=商品コード Text");
-                sb.AppendLine(@"Col50=商品詳細 Text");
-                sb.AppendLine(@"Col51=商品URL Text");
+                sb.AppendLine(@"Col49=商品URL Text");
+                sb.AppendLine(@"Col50=商品コード Text");
+                sb.AppendLine(@"Col51=商品詳細 Text");
                 sb.AppendLine(@"Col52=個数 Integer");
                 sb.AppendLine(@"Col53=単価 Integer");
                 sb.AppendLine(@"Col54=変換商品名 Text");
@@ -371,7 +371,7 @@ namespace RoboTenPrp
             }
         }
 
-        public int ExecuteNonQuery(string sql, List<SQLiteParameter> paramlist)
+        public int ExecuteNonQuery(string sql, List<SQLiteParameter> paramlist = null)
         {
             try
             {
@@ -411,7 +411,7 @@ namespace RoboTenPrp
 
         // ExecuteReader
         // コミット、ロールバックをしていないのでexecuteNonQueryと動きが違う
-        public SQLiteDataReader ExecuteReader(string sql, List<SQLiteParameter> paramlist)
+        public SQLiteDataReader ExecuteReader(string sql, List<SQLiteParameter> paramlist = null)
         {
             try
             {
@@ -438,7 +438,7 @@ namespace RoboTenPrp
             }
         }
 
-        public DataTable ExecuteDataTable(string sql, List<SQLiteParameter> paramlist)
+        public DataTable ExecuteDataTable(string sql, List<SQLiteParameter> paramlist = null)
         {
             DataTable dt = new DataTable();
             using (SQLiteConnection con = new SQLiteConnection(connectionstring))

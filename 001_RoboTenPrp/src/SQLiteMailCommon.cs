@@ -114,7 +114,7 @@ namespace RoboTenPrp
             return columns + values;
         }
 
-        public int ExecuteNonQuery(string sql,List<SQLiteParameter> paramlist)
+        public int ExecuteNonQuery(string sql,List<SQLiteParameter> paramlist = null)
         {
             try
             {
@@ -146,7 +146,7 @@ namespace RoboTenPrp
                 return -1;
             }
         }
-        public DataTable ExecuteDataTable(string sql, List<SQLiteParameter> paramlist)
+        public DataTable ExecuteDataTable(string sql, List<SQLiteParameter> paramlist = null)
         {
             DataTable dt = new DataTable();
             using (SQLiteConnection cn = new SQLiteConnection(connectionstring))

@@ -217,7 +217,7 @@ namespace RoboTenPrp
         /// <param name="sql"></param>
         /// <param name="paramlist"></param>
         /// <returns></returns>
-        public int ExecuteNonQuery(string sql, List<SQLiteParameter> paramlist)
+        public int ExecuteNonQuery(string sql, List<SQLiteParameter> paramlist = null)
         {//SQLをとってくる
 
             try
@@ -266,7 +266,7 @@ namespace RoboTenPrp
         /// <param name="sql"></param>
         /// <param name="paramlist"></param>
         /// <returns></returns>
-        public DataTable ExecuteDataTable(string sql, List<SQLiteParameter> paramlist)
+        public DataTable ExecuteDataTable(string sql, List<SQLiteParameter> paramlist = null)
         {
 
             DataTable result = new DataTable();

@@ -365,7 +365,7 @@ namespace RoboTenPrp
         /// <summary>
         /// SQLを実行します。
         /// </summary>
-        public int ExecuteNonQuery(string sql, List<SQLiteParameter> paramlist)
+        public int ExecuteNonQuery(string sql, List<SQLiteParameter> paramlist = null)
         {
             try
             {
@@ -406,7 +406,7 @@ namespace RoboTenPrp
         /// <summary>
         /// SQLを実行し、リーダーとして取得します。
         /// </summary>
-        public SQLiteDataReader ExecuteReader(string sql, List<SQLiteParameter> paramlist)
+        public SQLiteDataReader ExecuteReader(string sql, List<SQLiteParameter> paramlist = null)
         {
             try
             {
@@ -430,7 +430,7 @@ namespace RoboTenPrp
         /// <summary>
         /// SQLを実行し、結果をDataTableで受け取ります。
         /// </summary>
-        public DataTable ExecuteDataTable(string sql, List<SQLiteParameter> paramlist)
+        public DataTable ExecuteDataTable(string sql, List<SQLiteParameter> paramlist = null)
         {
             DataTable ret = new DataTable();
 

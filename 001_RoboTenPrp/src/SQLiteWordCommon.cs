@@ -69,7 +69,7 @@ namespace RoboTenPrp
 
 
         //SQL文を実行(Insert,Delete,Update文)
-        public int ExecuteNonQuery(string sql, List<SQLiteParameter> paramlist)
+        public int ExecuteNonQuery(string sql, List<SQLiteParameter> paramlist = null)
         {
             try
             {
@@ -104,7 +104,7 @@ namespace RoboTenPrp
 
 
         //SQL文の実行(Select文)
-        public SQLiteDataReader ExecuteReader(string sql, List<SQLiteParameter> paramlist)
+        public SQLiteDataReader ExecuteReader(string sql, List<SQLiteParameter> paramlist = null)
         {
             try
             {
@@ -124,7 +124,7 @@ namespace RoboTenPrp
         }
 
         //SQL文の実行(Select文)
-        public DataTable ExecuteDataTable(string sql, List<SQLiteParameter> paramlist)
+        public DataTable ExecuteDataTable(string sql, List<SQLiteParameter> paramlist = null)
         {
             DataTable dt = new DataTable();
             using (SQLiteConnection con = new SQLiteConnection(connectionstring))

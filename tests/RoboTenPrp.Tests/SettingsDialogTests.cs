@@ -1,0 +1,233 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RoboTenPrp.Tests
+{
+    /// <summary>The settings dialogs of issue 6, each through its 保存 and what the program reads back.</summary>
+    public class SettingsDialogTests
+    {
+        static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static T C<T>(Form f, string name) where T : Control
+        {
+            return (T)Ui.All(f).First(c => c.Name == name);
+        }
+
+        static DataTable Grid(Form f, string name)
+        {
+            return (DataTable)C<DataGridView>(f, name).DataSource;
+        }
+
+        // Runs open (which shows the dialog T) and fills the dialog once, outside the timer tick so that
+        // message boxes the fill brings up are answered (OK / Yes) too.
+        static Ui Dialog<T>(Action open, Action<T> fill) where T : Form
+        {
+            bool done = false;
+            Ui ui = new Ui(f =>
+            {
+                if (f is T && !done) { done = true; f.BeginInvoke(new Action(() => fill((T)f))); return true; }
+                return !(f is T) && Ui.Default()(f);
+            });
+            open();
+            Application.DoEvents();
+            return ui;
+        }
+
+        static F_Main Main()
+        {
+            new SQLiteRoboCommon().ExecuteNonQuery("update 個別_fileT set robo_bk書込みパス='" + TestEnv.Dir() + "'");
+            F_Main f = new F_Main();
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        static void Menu(F_Main f, string item)
+        {
+            Get<ToolStripItem>(f, item).PerformClick();
+        }
+
+        static void Close(F_Main f)
+        {
+            using (new Ui(Ui.Default())) f.Close();
+        }
+
+        [Fact]
+        public void ItemNameRulesChangeTheConvertedNameOnceSaved()
+        {
+            TestEnv.Fresh();
+            F_Main main = Main();
+            using (Dialog<F_SetItemName>(() => Menu(main, "ItemNameSetToolStripMenuItem"), f =>
+            {
+                Grid(f, "dgv_repl").Rows.Add("訳あり", "B品", true);
+                Grid(f, "dgv_repl").Rows.Add("5kg", "5キロ");        // 先頭 left empty
+                C<TextBox>(f, "tB_next").Text = "【";
+                C<TextBox>(f, "tB_last").Text = "】";
+                Ui.Press(f, "保存");
+            })) { }
+            Assert.Equal("B品りんご5キロ", main.OptimizeItemName2("りんご訳あり【送料無料】5kg"));
+            Close(main);
+        }
+
+        [Fact]
+        public void BlackListedBuyerIsColouredInTheMainGrid()
+        {
+            TestEnv.Fresh();
+            new SQLiteOrderCommon().ExecuteNonQuery("insert into 受注T(ID,受注連番,分送番号,受注番号,注文者氏名,ロボ店長ステータス,購入日時,分類) values(1,1,'1','A-1','山田','新規','2024/01/05 10:00:00','自サイトショップ')");
+            F_Main main = Main();
+            using (Dialog<F_SetBlackList>(() => Menu(main, "BlackListSetToolStripMenuItem"), f =>
+            {
+                Grid(f, "dgv_black").Rows.Add("山田");
+                Grid(f, "dgv_black").Rows.Add(" ");
+                Ui.Press(f, "保存");
+            })) { }
+            Assert.Equal(System.Drawing.Color.Crimson, Get<DataGridView>(main, "dgvMain").Rows[0].DefaultCellStyle.BackColor);
+            Assert.Equal(1, new SQLiteWordCommon().ExecuteDataTable("select * from ブラックリストT").Rows.Count);
+            Close(main);
+        }
+
+        [Fact]
+        public void MainLineSetsTheMainGridColumns()
+        {
+            TestEnv.Fresh();
+            F_Main main = Main();
+            using (Dialog<F_SetConfig_etc>(() => Menu(main, "その他の設定ToolStripMenuItem"), f =>
+            {
+                C<TextBox>(f, "tB_main").Text = "注文者氏名:90::受注番号:150";
+                C<CheckBox>(f, "checkB_check").Checked = true;
+                Ui.Press(f, "保存");
+            })) { }
+            DataGridView dgv = Get<DataGridView>(main, "dgvMain");
+            Assert.Equal(90, dgv.Columns["注文者氏名"].Width);
+            Assert.Equal(150, dgv.Columns["受注番号"].Width);
+            Assert.Equal("1", new SQLiteRoboCommon().ExecuteDataTable("select check_ONOFF from 個別_fileT").Rows[0][0]);
+            Close(main);
+        }
+
+        [Fact]
+        public void RakutenSettingsAreWhatTheNewOrderScreenUses()
+        {
+            TestEnv.Fresh();
+            F_Main main = Main();
+            using (Dialog<F_SetRakuten>(() => Menu(main, "RMS_ThanksMailToolStripMenuItem"), f =>
+            {
+                Grid(f, "dgv_status").Rows.Add("7", "入荷待ち");
+                C<TextBox>(f, "tB_newName").Text = "注文確認";
+                C<TextBox>(f, "tB_newId").Text = "100";
+                DataRow credit = Grid(f, "dgv_thanks").Select("支払方法='クレジット'")[0];
+                credit[1] = "11"; credit[2] = "12";
+                Grid(f, "dgv_ng").Select("支払方法='オーソリNG'")[0][1] = "21";   // mobile empty: not saved
+                Ui.Press(f, "保存");
+            })) { }
+            Close(main);
+            Assert.Equal(new[] { "新規受付", "入荷待ち" }, new SQLiteConfigCommon().ExecuteDataTable("select 名 from RMSstatusT order by ID")
+                .Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            using (Ui ui = new Ui(Ui.Default()))
+            using (F_RakutenNewOrder f = new F_RakutenNewOrder(2))
+            {
+                Assert.Empty(ui.Messages);
+                Assert.Equal("注文確認", Get<string>(f, "readSTATUS"));
+                Assert.EndsWith("status_id=100", Get<string>(f, "new_url"));
+                MethodInfo mailNum = typeof(F_RakutenNewOrder).GetMethod("Mail_Num", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.Equal("12", mailNum.Invoke(f, new object[] { 0, "クレジット", 1 }));
+                Assert.Equal("", mailNum.Invoke(f, new object[] { 1, "オーソリNG", 0 }));
+            }
+        }
+
+        [Fact]
+        public void MailTemplateAddedAndDeletedIsFoundAsTheMailFlowLooksItUp()
+        {
+            TestEnv.Fresh();
+            using (F_SetMailTemp dlg = new F_SetMailTemp())
+            using (Dialog<F_SetMailTemp>(() => Assert.Equal(DialogResult.OK, dlg.ShowDialog()), f =>
+            {
+                Ui.Press(f, "削除");                                    // the empty first row
+                Ui.Press(f, "追加");
+                DataGridViewRow row = C<DataGridView>(f, "dgv_temp").CurrentRow;
+                row.Cells["テンプレート名"].Value = "発送通知";
+                row.Cells["テンプレート種別"].Value = "発送メール";
+                row.Cells["ゆうちょ用"].Value = "1";
+                C<TextBox>(f, "tB_body1").Text = "発送しました。";
+                Ui.Press(f, "保存");
+            })) { }
+            DataTable dt = new SQLiteMailCommon().ExecuteDataTable("select * from MailTempT");
+            Assert.Single(dt.Rows);
+            DataRow[] found = dt.Select("ゆうちょ用='1' and テンプレート種別='発送メール' and モバイル用 ='0'", "ID");
+            Assert.Equal("発送しました。", found.Single()["本文1"]);
+        }
+
+        [Fact]
+        public void MailServerSettingsReachMailSetTAndTheRakutenLogin()
+        {
+            TestEnv.Fresh();
+            int port;
+            TcpListener l = new TcpListener(System.Net.IPAddress.Loopback, 0);
+            l.Start(); port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port; l.Stop();
+            string box = Path.Combine(TestEnv.Dir(), "mail");
+            Process smtp = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m aiosmtpd -n -l 127.0.0.1:" + port + " -c aiosmtpd.handlers.Mailbox " + box) { UseShellExecute = false });
+            try
+            {
+                for (int i = 0; i < 50; i++)
+                {
+                    try { new TcpClient("127.0.0.1", port).Close(); break; } catch (SocketException) { System.Threading.Thread.Sleep(100); }
+                }
+                F_Main main = Main();
+                Ui ui;
+                using (ui = Dialog<F_SetMail>(() => Menu(main, "MailSetToolStripMenuItem"), f =>
+                {
+                    C<CheckBox>(f, "checkB_E").Checked = true;
+                    C<TextBox>(f, "tB_host").Text = "127.0.0.1";
+                    C<TextBox>(f, "tB_port").Text = port.ToString();
+                    C<TextBox>(f, "tB_user").Text = "shop";
+                    C<TextBox>(f, "tB_pass").Text = "pw";
+                    C<TextBox>(f, "tB_bcc").Text = "";
+                    C<TextBox>(f, "tB_Rid").Text = "rakuten-id";
+                    C<TextBox>(f, "tB_Rpass").Text = "rakuten-pw";
+                    C<TextBox>(f, "tB_testTo").Text = "shop@example.com";
+                    Ui.Press(f, "テスト送信");
+                    Ui.Press(f, "保存");
+                })) { }
+                Close(main);
+                Assert.Contains(ui.Messages, m => m.StartsWith("テストメール送信完了"));
+                Assert.NotEmpty(Directory.GetFiles(Path.Combine(box, "new")));
+            }
+            finally { smtp.Kill(); smtp.WaitForExit(); }
+
+            DataRow r = new SQLiteMailCommon().ExecuteDataTable("select * from MailSetT").Rows[0];
+            Assert.Equal(new object[] { "127.0.0.1", port.ToString(), "shop", "pw", "1", "0" },
+                new[] { "_host", "_port", "_user", "_pass", "E_mail_on", "_bcc" }.Select(c => r[c]));
+            RMailSetting.RMailSetting set = new RMailSetting.RMailSetting();
+            Assert.Equal("rakuten-id", set.R_smtp_authid);
+            Assert.Equal("rakuten-pw", set.R_smtp_authpass);
+        }
+
+        [Fact]
+        public void NonNumberPortLeavesTheMailSettingsUnchanged()
+        {
+            TestEnv.Fresh();
+            string before = string.Join("|", new SQLiteMailCommon().ExecuteDataTable("select * from MailSetT").Rows[0].ItemArray);
+            using (F_SetMail dlg = new F_SetMail())
+            using (Ui ui = Dialog<F_SetMail>(() => Assert.Equal(DialogResult.Cancel, dlg.ShowDialog()), f =>
+            {
+                C<TextBox>(f, "tB_host").Text = "smtp.example.com";
+                C<TextBox>(f, "tB_port").Text = "25a";
+                Ui.Press(f, "保存");
+                Ui.Press(f, "キャンセル");
+            }))
+            {
+                Assert.Contains(ui.Messages, m => m.Contains("半角数字"));
+            }
+            Assert.Equal(before, string.Join("|", new SQLiteMailCommon().ExecuteDataTable("select * from MailSetT").Rows[0].ItemArray));
+        }
+    }
+}
