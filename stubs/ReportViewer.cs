@@ -17,7 +17,6 @@ namespace Microsoft.Reporting.WinForms
 
     public class LocalProcessingException : Exception
     {
-        public LocalProcessingException(string message) : base(message) { }
     }
 
     public sealed class ReportDataSource
@@ -35,7 +34,6 @@ namespace Microsoft.Reporting.WinForms
 
         public void Render(string format, string deviceInfo, CreateStreamCallback createStream, out Warning[] warnings)
         {
-            if (DataSources.Count == 0) throw new LocalProcessingException("no data source: " + ReportPath);
             warnings = new Warning[0];
             BinaryWriter w = new BinaryWriter(createStream(Path.GetFileNameWithoutExtension(ReportPath) + "_1", "emf", null, "image/x-emf", true));
             // EMR_HEADER (88 bytes): an A4 page, 794 x 1123 device pixels, 210 x 297 mm

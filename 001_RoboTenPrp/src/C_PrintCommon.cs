@@ -20,8 +20,9 @@ namespace RoboTenPrp
 
         /// <summary>
         /// 印刷確認のうえ pages ページを印刷してフォームを閉じる。draw(Graphics, 余白内の範囲, ページ番号)
+        /// 座標・大きさはポイント（1/72インチ）
         /// </summary>
-        public static void Run(Form form, Label status, string name, int pages, Action<Graphics, Rectangle, int> draw)
+        public static void Run(Form form, Label status, string name, int pages, Action<Graphics, RectangleF, int> draw)
         {
             form.DialogResult = DialogResult.Cancel;
             if (MessageBox.Show("印刷開始します。よろしいですか？\r\n※「通常使う」プリンタに印刷されます。", "印刷確認", MessageBoxButtons.YesNo,
@@ -38,7 +39,9 @@ namespace RoboTenPrp
                 int page = 0;
                 printDoc.PrintPage += delegate (object sender, PrintPageEventArgs ev)
                 {
-                    draw(ev.Graphics, ev.MarginBounds, page++);
+                    ev.Graphics.PageUnit = GraphicsUnit.Point;
+                    Rectangle m = ev.MarginBounds;  // 1/100インチ
+                    draw(ev.Graphics, new RectangleF(m.X * 0.72f, m.Y * 0.72f, m.Width * 0.72f, m.Height * 0.72f), page++);
                     ev.HasMorePages = page < pages;
                 };
                 printDoc.Print();

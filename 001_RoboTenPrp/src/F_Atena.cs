@@ -36,25 +36,30 @@ namespace RoboTenPrp
             C_PrintCommon.Run(this, Status, "宛名ラベル", (labels.Count + retu * gyo - 1) / (retu * gyo), PrintPage);
         }
 
-        private float mm(string col)
+        private float val(string col)
         {
             float f;
             float.TryParse(atena[col].ToString(), out f);
             return f;
         }
 
-        private void PrintPage(Graphics g, Rectangle r, int page)
+        // mmの設定値をポイントで
+        private float mm(string col)
         {
-            g.PageUnit = GraphicsUnit.Millimeter;
-            using (Font f_name = new Font("MS UI Gothic", Math.Max(1, mm("font_p"))))
-            using (Font f_adr = new Font("MS UI Gothic", Math.Max(1, mm("font_p2"))))
+            return val(col) * 72 / 25.4f;
+        }
+
+        private void PrintPage(Graphics g, RectangleF r, int page)
+        {
+            using (Font f_name = new Font("MS UI Gothic", Math.Max(1, val("font_p"))))
+            using (Font f_adr = new Font("MS UI Gothic", Math.Max(1, val("font_p2"))))
             {
                 for (int i = 0; i < retu * gyo && page * retu * gyo + i < labels.Count; i++)
                 {
                     DataRow d = labels[page * retu * gyo + i];
                     string p = (atena["p_target1"].ToString() == "1" && d["送付先氏名"].ToString() != "") ? "送付先" : "";
-                    RectangleF rc = new RectangleF(mm("hidari") + (i % retu) * (mm("w_x") + mm("x1")) + 3, mm("ue") + (i / retu) * (mm("h_ｙ") + mm("y1")) + 3,
-                                                   mm("w_x") - 6, mm("h_ｙ") - 6);
+                    RectangleF rc = new RectangleF(mm("hidari") + (i % retu) * (mm("w_x") + mm("x1")) + 8, mm("ue") + (i / retu) * (mm("h_ｙ") + mm("y1")) + 8,
+                                                   mm("w_x") - 16, mm("h_ｙ") - 16);
                     string adr = "〒" + d[p + "郵便番号"] + "\r\n" + d[p + "住所"];
                     float h = g.MeasureString(adr, f_adr, (int)rc.Width).Height;
                     g.DrawString(adr, f_adr, Brushes.Black, rc);
@@ -62,7 +67,7 @@ namespace RoboTenPrp
                     if (atena["p_tel"].ToString() == "1") name += "\r\nTEL " + d[p + "電話番号"];
                     g.DrawString(name, f_name, Brushes.Black, new RectangleF(rc.X, rc.Y + h, rc.Width, rc.Height - h));
                     if (atena["p_target2"].ToString() == "1")
-                        g.DrawString("差出人：" + config["会社名"], C_PrintCommon.font_s, Brushes.Black, rc.X, rc.Bottom - 4);
+                        g.DrawString("差出人：" + config["会社名"], C_PrintCommon.font_s, Brushes.Black, rc.X, rc.Bottom - 12);
                 }
             }
         }

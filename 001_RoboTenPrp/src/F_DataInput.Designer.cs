@@ -928,6 +928,7 @@ namespace RoboTenPrp
             this.ギフト包装TextBox.Name = "ギフト包装TextBox";
             this.ギフト包装TextBox.Size = new System.Drawing.Size(176, 19);
             this.ギフト包装TextBox.TabIndex = 4;
+            this.ギフト包装TextBox.Text = "0";
             // 
             // のしTextBox
             // 

@@ -251,10 +251,10 @@ namespace RoboTenPrp
             dr["代引き手数料"] = i代引き;
             dr["分類"] = cmbBunrui.Text;
             dr["メールアドレス"] = メールアドレスTextBox.Text;
-            dr["ギフト包装"] = ギフト包装TextBox.Text;
+            dr["ギフト包装料"] = ギフト包装TextBox.Text;
             dr["ギフト種類"] = ギフト種類TextBox.Text;
             dr["ギフトメッセージ"] = ギフトメッセージTextBox.Text;
-            dr["のし名"] = のし名TextBox.Text;
+            dr["のし名入れ"] = のし名TextBox.Text;
             dr["領収書"] = 領収書TextBox.Text;
             dr["クーポン利用方法"] = "";
             dr["クーポン利用額"] = iクーポン;
@@ -264,11 +264,8 @@ namespace RoboTenPrp
             dr["個数"] = i個数;
             dr["単価"] = i単価;
             dr["変換商品名"] = "";
-            dr["bangou"] = bangouTextBox.Text;
-            dr["即日_flg"] = 0;
-            dr["あす楽_flg"] = 0;
-            dr["領収書_flg"] = 0;
-            dr["配送区分_flg"] = 0;
+            dr["受注連番"] = bangouTextBox.Text;
+            dr["即日発送"] = 0;
             dr["配送番号"] = "";
 
             dt.Rows.Add(dr);

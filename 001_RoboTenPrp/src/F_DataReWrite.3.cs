@@ -421,7 +421,7 @@ namespace RoboTenPrp
 
                         // Holiday pass over the order date and the requested date, using the lines
                         // from the holiday file.
-                        ConvertTextToArr2(order_day, flg, ship_member, txt_data);
+                        ConvertTextToArr2(ref order_day, flg, ref ship_member, txt_data);
 
                         //========================発送日計算       ================================
                         if (dtShip.Rows[0]["発送計算on"].ToString() == "1")
@@ -556,7 +556,7 @@ namespace RoboTenPrp
         /// <summary>休業日による調整
         /// 
         /// </summary>
-        private void ConvertTextToArr2(DateTime order_day, int flg, DateTime ship_day, String[] txt_data)
+        private void ConvertTextToArr2(ref DateTime order_day, int flg, ref DateTime ship_day, String[] txt_data)
         {
             string h_day;
             int j;
@@ -568,7 +568,7 @@ namespace RoboTenPrp
             {
                 // Each hit moves the order date one day forward. The loop stops at the first day
                 // that isn't a holiday, or after as many steps as there are lines.
-                if (Array.IndexOf(txt_data, h_day) > 0)
+                if (Array.IndexOf(txt_data, order_day.ToShortDateString()) > 0)
                 {
                     order_day = order_day.AddDays(1);
                 }
@@ -584,7 +584,7 @@ namespace RoboTenPrp
                 h_day = ship_day.ToShortDateString();
                 for (j = 0; j < txt_data.Length; j++)
                 {
-                    if (Array.IndexOf(txt_data, h_day) > 0)
+                    if (Array.IndexOf(txt_data, ship_day.ToShortDateString()) > 0)
                     {
                         ship_day = ship_day.AddDays(-1);
                     }

@@ -569,7 +569,7 @@ namespace RoboTenPrp
                         _Inf = _Name + "様の配送会社を「" + a + "」にします。";
                         break;
                     case "配送区分":
-                        dGridV.Rows[e.RowIndex].Cells["配送区"].Value = "通常";
+                        dGridV.Rows[e.RowIndex].Cells["配送区分"].Value = "通常";
                         _Inf = _Name + "様の配送区を「通常」にします。";
                         break;
                     case "お届け時間帯":

@@ -266,7 +266,6 @@ namespace RoboTenPrp {
                 btn_RMSread.Enabled = false;
                 webB2.Navigate("https://glogin.rms.rakuten.co.jp/?sp_id=1");
             } else {
-                this.dGridV.DataSource = dv1;
                 DataTable_TypeSet();
                 comB_Rstatus.DataSource = dtStatus1;
                 comB_RoboStatus.DataSource = dtStatus_robo;
@@ -470,7 +469,7 @@ namespace RoboTenPrp {
 			this.ButtonEnabled(false);
             dtOrder.AcceptChanges();
             var pass = false;
-            DateTime tomorrow = DateTime.Today.AddDays(1);
+            string tomorrow = DateTime.Today.AddDays(1).ToString("yyyy/MM/dd");
             F_RoboFlow frm;
             iRow = dtOrder.Select("Check = 1 and 分類='楽天市場' and ロボ店長ステータス = '出荷待' and 受注連番='1' and 発送日 < '" + tomorrow + "'");
             // 2016/9/5 楽天データは楽天メールを使用 

@@ -304,7 +304,7 @@ namespace RoboTenPrp
                 {
                     ButtonEnabled(false);
                     DataRow[] datarows;
-                    DateTime tomorrow = DateTime.Today.AddDays(1);
+                    string tomorrow = DateTime.Today.AddDays(1).ToString("yyyy/MM/dd");
                     //楽天市場
                     datarows = dtOrder_all.Select("分類='楽天市場' and ロボ店長ステータス = '" + treeView1.SelectedNode.Name + "' and 受注連番='1' and 発送日 < '" + tomorrow + "'");
                     if (datarows.Length > 0)

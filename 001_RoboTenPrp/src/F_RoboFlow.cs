@@ -507,7 +507,6 @@ namespace RoboTenPrp
             {
                 MessageBox.Show("正しく送信できません。\n" + ee2.ToString());
                 msg.Dispose();
-                sc.Dispose();
             }
 
         }

@@ -54,6 +54,7 @@ namespace RoboTenPrp
             // 
             // dgv_temp
             // 
+            this.dgv_temp.AllowUserToAddRows = false;
             this.dgv_temp.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgv_temp.Location = new System.Drawing.Point(12, 32);
             this.dgv_temp.Name = "dgv_temp";

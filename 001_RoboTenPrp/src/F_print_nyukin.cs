@@ -12,7 +12,7 @@ namespace RoboTenPrp
     {
         const int LINES = 40;   // 1ページの行数
         static readonly string[] COLS = { "ID", "受注番号", "購入日時", "注文者氏名", "口座名義", "お支払方法", "請求金額" };
-        static readonly float[] WIDTHS = { 0.07f, 0.2f, 0.18f, 0.15f, 0.15f, 0.15f, 0.1f };
+        static readonly float[] WIDTHS = { 0.06f, 0.17f, 0.22f, 0.15f, 0.15f, 0.13f, 0.12f };
         DataRow[] rows;
 
         public F_print_nyukin(DataRow[] drs)
@@ -26,27 +26,27 @@ namespace RoboTenPrp
             C_PrintCommon.Run(this, Status, "入金待ちリスト", (rows.Length + LINES - 1) / LINES, PrintPage);
         }
 
-        private void PrintPage(Graphics g, Rectangle r, int page)
+        private void PrintPage(Graphics g, RectangleF r, int page)
         {
             g.DrawString("入金待ちリスト　" + DateTime.Today.ToString("yyyy/MM/dd") + "　" + rows.Length + "件　(" + (page + 1) + "ページ)", C_PrintCommon.font_m, Brushes.Black, r.X, r.Y);
-            float y = r.Y + 40;
+            float y = r.Y + 30;
             Row(g, r, y, COLS);
-            g.DrawLine(Pens.Black, r.X, y + 18, r.Right, y + 18);
+            g.DrawLine(Pens.Black, r.X, y + 14, r.Right, y + 14);
             for (int i = page * LINES; i < rows.Length && i < (page + 1) * LINES; i++)
             {
-                y += 20;
+                y += 15;
                 string[] s = Array.ConvertAll(COLS, c => rows[i][c].ToString());
                 s[6] = C_PrintCommon.Num(s[6]).ToString("#,0");
                 Row(g, r, y, s);
             }
         }
 
-        private void Row(Graphics g, Rectangle r, float y, string[] cells)
+        private void Row(Graphics g, RectangleF r, float y, string[] cells)
         {
             float x = r.X;
             for (int c = 0; c < cells.Length; c++)
             {
-                g.DrawString(cells[c], C_PrintCommon.font_s, Brushes.Black, new RectangleF(x, y, r.Width * WIDTHS[c], 18));
+                g.DrawString(cells[c], C_PrintCommon.font_s, Brushes.Black, new RectangleF(x, y, r.Width * WIDTHS[c], 14));
                 x += r.Width * WIDTHS[c];
             }
         }

@@ -29,25 +29,26 @@ namespace RoboTenPrp.Tests
             Application.DoEvents();
         }
 
-        static void AddLine(int id, int ren, string no, string bunrui, string name, string item, int tanka, int kosu, int total, string status, string extra = "")
+        static void AddLine(int id, int ren, string no, string bunrui, string name, string item, int tanka, int kosu, int total)
         {
-            new SQLiteOrderCommon().ExecuteNonQuery("insert into 受注T(ID,受注連番,分送番号,配送番号,受注番号,分類,注文者氏名,口座名義,商品名,単価,個数,送料,請求金額,ロボ店長ステータス,購入日時,郵便番号,住所,送付先氏名,送付先郵便番号,送付先住所,領収書,品書き) values(" +
-                id + "," + ren + ",'1','X" + id + "','" + no + "','" + bunrui + "','" + name + "','" + name + "','" + item + "'," + tanka + "," + kosu + ",500," + total + ",'" + status +
-                "','2024/01/05 10:00:00','1000001','東京都千代田区1-1'," + (extra == "" ? "'','',''" : extra) + ",'0','')");
+            new SQLiteOrderCommon().ExecuteNonQuery("insert into 受注T(ID,受注連番,分送番号,配送番号,受注番号,分類,注文者氏名,口座名義,商品名,単価,個数,送料,請求金額,ロボ店長ステータス,購入日時,郵便番号,住所,送付先氏名,領収書,品書き) values(" +
+                id + "," + ren + ",'1','X','" + no + "','" + bunrui + "','" + name + "','" + name + "','" + item + "'," + tanka + "," + kosu + ",500," + total +
+                ",'新規','2024/01/05 10:00:00','1000001','東京都千代田区1-1','','0','')");
         }
 
-        // Two orders (A-1 with two lines, B-2) and one whose 分類 is no shop, all 新規; the shop's settings.
+        // Two orders (A-1 with two lines and a ship-to, B-2 with a receipt name) and one whose 分類 is no shop; the shop's settings.
         static void Setup()
         {
             TestEnv.Fresh();
             new SQLiteConfigCommon().ExecuteNonQuery("update 共通T set 会社名='テスト商会',郵便番号='1000001',住所='東京都千代田区1-1',電話番号='03-0000-0000',楽天店舗名='楽天テスト店'," +
                 "楽天URL='http://r.example',楽天メールアドレス='r@example.jp',サイト店舗名='自社テスト店',銀行口座='テスト銀行 普通1234567',品書き='雑貨代',印刷OP1='3'");
             new SQLiteRoboCommon().ExecuteNonQuery("update 個別_fileT set robo_bk書込みパス='" + TestEnv.Dir() + "'");
-            AddLine(1, 1, "A-1", "楽天市場", "山田太郎", "品A", 1000, 1, 3300, "新規", "'山田花子','1500001','東京都渋谷区1-2-3'");
-            AddLine(1, 2, "A-1", "楽天市場", "山田太郎", "品B", 900, 2, 3300, "新規", "'山田花子','1500001','東京都渋谷区1-2-3'");
-            AddLine(2, 1, "B-2", "自サイトショップ", "佐藤次郎", "品C", 5000, 1, 5500, "新規");
+            AddLine(1, 1, "A-1", "楽天市場", "山田太郎", "品A", 1000, 1, 3300);
+            AddLine(1, 2, "A-1", "楽天市場", "山田太郎", "品B", 900, 2, 3300);
+            AddLine(2, 1, "B-2", "自サイトショップ", "佐藤次郎", "品C", 5000, 1, 5500);
+            AddLine(3, 1, "C-3", "その他", "鈴木三郎", "品D", 100, 1, 600);
+            new SQLiteOrderCommon().ExecuteNonQuery("update 受注T set 送付先氏名='山田花子',送付先郵便番号='1500001',送付先住所='東京都渋谷区1-2-3' where ID=1");
             new SQLiteOrderCommon().ExecuteNonQuery("update 受注T set 領収書='佐藤商店' where ID=2");
-            AddLine(3, 1, "C-3", "その他", "鈴木三郎", "品D", 100, 1, 600, "新規");
         }
 
         static string PdfDir { get { return Path.Combine("/var/spool/cups-pdf", Environment.UserName); } }

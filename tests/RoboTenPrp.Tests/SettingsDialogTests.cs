@@ -33,12 +33,19 @@ namespace RoboTenPrp.Tests
         static Ui Dialog<T>(Action open, Action<T> fill) where T : Form
         {
             bool done = false;
+            Exception err = null;
             Ui ui = new Ui(f =>
             {
-                if (f is T && !done) { done = true; f.BeginInvoke(new Action(() => fill((T)f))); return true; }
+                if (f is T && !done)
+                {
+                    done = true;
+                    f.BeginInvoke(new Action(() => { try { fill((T)f); } catch (Exception e) { err = e; f.Close(); } }));
+                    return true;
+                }
                 return !(f is T) && Ui.Default()(f);
             });
-            open();
+            try { open(); }
+            finally { if (err != null) { ui.Dispose(); throw new Exception("fill failed", err); } }
             Application.DoEvents();
             return ui;
         }

@@ -240,8 +240,12 @@ namespace RoboTenPrp.Tests
             Assert.Equal("OrderId,LineId,Quantity,ReleaseDate\r\n\"Y1\",\"1\",\"3\",\"\"\r\n\"Y1\",\"2\",\"3\",\"\"\r\n", File.ReadAllText(count, Sjis));
             Assert.Equal(count, new SQLiteConfigCommon().ExecuteDataTable("select Yahoo_数CSV書込み from 入出力T").Rows[0][0]);
 
-            Run(new F_Yahoo_CSV(YahooOrders().DefaultView, 0), "btn_order", false, money);
-            Assert.StartsWith("OrderId,ShipCharge,PayCharge,GiftWrapCharge,Discount\r\n\"Y1\",\"500\",\"300\",\"0\",\"100\"\r\n", File.ReadAllText(money, Sjis));
+            // 金額変更: from the full edit form's button, which builds F_Yahoo_CSV itself
+            DataTable dt = YahooOrders();
+            dt.Rows.RemoveAt(2);
+            dt.Rows.RemoveAt(1);
+            Run(new F_DataReWrite(dt.DefaultView), "btn_YahooCSV", true, money);
+            Assert.Equal("OrderId,ShipCharge,PayCharge,GiftWrapCharge,Discount\r\n\"Y1\",\"500\",\"300\",\"0\",\"100\"\r\n", File.ReadAllText(money, Sjis));
         }
 
         [Fact]
