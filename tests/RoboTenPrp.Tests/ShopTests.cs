@@ -45,6 +45,7 @@ namespace RoboTenPrp.Tests
         static List<string> Run(Form form, string key, bool close, params string[] files)
         {
             var q = new Queue<string>(files);
+            Exception err = null;
             using (var ui = new Ui(f =>
             {
                 if (Ui.MessageText(f) != null)
@@ -53,13 +54,18 @@ namespace RoboTenPrp.Tests
                     if (close) form.BeginInvoke((Action)form.Close);
                     return ok;
                 }
-                if (f == form) { f.BeginInvoke((Action)(() => Find(f, key).PerformClick())); return true; }
+                if (f == form)
+                {
+                    f.BeginInvoke((Action)(() => { try { Find(f, key).PerformClick(); } catch (Exception e) { err = e; f.Close(); } }));
+                    return true;
+                }
                 if (q.Count == 0 || !Ui.ChooseFile(f, q.Peek())) return false;
                 q.Dequeue();
                 return true;
             }))
             {
                 form.ShowDialog();
+                if (err != null) throw err;
                 return ui.Messages;
             }
         }
@@ -216,7 +222,7 @@ namespace RoboTenPrp.Tests
             {
                 string[] v = s.Split(',');
                 DataRow r = dt.NewRow();
-                r["受注番号"] = v[0]; r["受注連番"] = v[1]; r["レコードナンバー"] = v[1]; r["分類"] = v[2]; r["配送方法"] = v[3];
+                r["ID"] = 1; r["受注番号"] = v[0]; r["受注連番"] = v[1]; r["レコードナンバー"] = v[1]; r["分類"] = v[2]; r["配送方法"] = v[3];
                 r["配送番号"] = v[4]; r["個数"] = 3; r["送料"] = 500; r["代引き手数料"] = 300; r["ギフト包装料"] = "0"; r["値引き"] = 100;
                 r["発送日"] = "2024/05/01";
                 dt.Rows.Add(r);
@@ -258,7 +264,7 @@ namespace RoboTenPrp.Tests
             {
                 string[] v = s.Split(',');
                 DataRow r = dt.NewRow();
-                r["受注番号"] = v[0]; r["受注連番"] = v[1]; r["レコードナンバー"] = 7; r["配送方法"] = v[2]; r["配送番号"] = v[3];
+                r["ID"] = 1; r["受注番号"] = v[0]; r["受注連番"] = v[1]; r["レコードナンバー"] = 7; r["配送方法"] = v[2]; r["配送番号"] = v[3];
                 r["分類"] = v[0].StartsWith("R") ? "楽天市場" : "Yahoo!ショッピング"; r["発送日"] = today;
                 dt.Rows.Add(r);
             }
