@@ -13,14 +13,14 @@ fi
 if ! locale -a | grep -qi '^ja_JP.utf8$'; then
     sed -i 's/^# *ja_JP.UTF-8/ja_JP.UTF-8/' /etc/locale.gen && locale-gen
 fi
-[ -f tests/printer-setup.sh ] && bash tests/printer-setup.sh
+bash tests/printer-setup.sh
 flock /tmp/build.lock dotnet build tests/RoboTenPrp.Tests -nologo -v q
 out=$(mktemp -d)
 cp -r tests/RoboTenPrp.Tests/bin/Debug/net48/. "$out/"
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export HOME=$(mktemp -d) MONO_IOMAP=all LANG=ja_JP.UTF-8
 set +e
-xvfb-run -a mono "$runner" "$out/RoboTenPrp.Tests.dll" -noshadow "$@" | tee "$out/log.txt"
+xvfb-run -a mono "$runner" "$out/RoboTenPrp.Tests.dll" -noshadow -noappdomain "$@" | tee "$out/log.txt"
 rc=${PIPESTATUS[0]}
 sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$out/log.txt" |
     tail -1 | while read t e f s; do echo "$((t - f - s)) passed, $((f + e)) failed, $s skipped"; done
