@@ -22,6 +22,11 @@ export HOME=$(mktemp -d) MONO_IOMAP=all LANG=ja_JP.UTF-8
 set +e
 xvfb-run -a mono "$runner" "$out/RoboTenPrp.Tests.dll" -noshadow -noappdomain "$@" | tee "$out/log.txt"
 rc=${PIPESTATUS[0]}
-sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$out/log.txt" |
-    tail -1 | while read t e f s; do echo "$((t - f - s)) passed, $((f + e)) failed, $s skipped"; done
+summary=$(sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$out/log.txt" | tail -1)
+if [ -n "$summary" ]; then
+    read t e f s <<< "$summary"
+    echo "$((t - f - s)) passed, $((f + e)) failed, $s skipped"
+    # The summary decides: once it is printed, Mono may still abort while finalizing WinForms objects at exit.
+    [ "$t" -gt 0 ] && [ $((f + e)) -eq 0 ] && rc=0 || rc=1
+fi
 exit $rc

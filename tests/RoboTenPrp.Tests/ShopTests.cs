@@ -64,7 +64,7 @@ namespace RoboTenPrp.Tests
                 return true;
             }))
             {
-                form.ShowDialog();
+                using (form) form.ShowDialog();
                 if (err != null) throw err;
                 return ui.Messages;
             }
