@@ -15,8 +15,9 @@ namespace RoboTenPrp
             string set = "";
             for (int i = 0; i < nv.Length; i += 2)
             {
-                set += (i > 0 ? "," : "") + nv[i] + "=@u" + i;
-                ps.Add(new SQLiteParameter("@u" + i, nv[i + 1]));
+                string name = "@u" + ps.Count;    // 同じバッチの他の文と重ならない名前
+                set += (i > 0 ? "," : "") + nv[i] + "=" + name;
+                ps.Add(new SQLiteParameter(name, nv[i + 1]));
             }
             return "update " + table + " set " + set + " where ID=1;";
         }

@@ -267,13 +267,6 @@ namespace RoboTenPrp
             return cb.Text == "" || cb.Text == (string)cb.Items[0] ? "0" : cb.Text;
         }
 
-        // 1行(ID=1)の更新
-        private static bool Save1(Func<string, List<SQLiteParameter>, int> exec, string table, object[] nv)
-        {
-            List<SQLiteParameter> ps = new List<SQLiteParameter>();
-            return C_SetTable.Saved(exec(C_SetTable.Update(table, ps, nv), ps));
-        }
-
         // 保存ボタン
         private void btnSave_Click(object sender, EventArgs e)
         {
@@ -306,12 +299,11 @@ namespace RoboTenPrp
             string sql = C_SetTable.Rewrite("RMS配送会社T", ps, shipCols, ships)
                 + C_SetTable.Update("共通T", ps, Values(MapCommon(), "配送会社list", list, "印パス", inPath,
                     "印刷OP1", (int.Parse(RadioValue(new[] { "1", "2", "3" }, rBtn_P1, rBtn_P2, rBtn_P3)) + (checkB_page.Checked ? 10 : 0)).ToString(),
-                    "okuri_flg", RadioValue(okuriVal, radioB_0, radioB_1, radioB_2, radioB_3, radioB_4, radioB_5)));
+                    "okuri_flg", RadioValue(okuriVal, radioB_0, radioB_1, radioB_2, radioB_3, radioB_4, radioB_5)))
+                + C_SetTable.Update("発送日T", ps, Values(MapShipDay(), "No計算項目", cB_keyword.Checked ? comboBox_in.Text : ""))
+                + C_SetTable.Update("YahooT", ps, Values(MapYahoo()))
+                + C_SetTable.Update("カラーミーT", ps, "ログイン方法", RadioValue(new[] { "ログインID", "ショップURL" }, rbColorMeLoginID, rbColorMeLoginURL));
             if (!C_SetTable.Saved(sqlConfig.ExecuteNonQuery(sql, ps))) return;
-            if (!Save1(sqlConfig.ExecuteNonQuery, "発送日T", Values(MapShipDay(), "No計算項目", cB_keyword.Checked ? comboBox_in.Text : ""))
-                || !Save1(sqlConfig.ExecuteNonQuery, "YahooT", Values(MapYahoo()))
-                || !Save1(sqlConfig.ExecuteNonQuery, "カラーミーT", new object[] { "ログイン方法", RadioValue(new[] { "ログインID", "ショップURL" }, rbColorMeLoginID, rbColorMeLoginURL) }))
-                return;
 
             // robo_p.db
             ps = new List<SQLiteParameter>();
@@ -326,14 +318,15 @@ namespace RoboTenPrp
             if (!C_SetTable.Saved(sqlRobo.ExecuteNonQuery(sql, ps))) return;
 
             // ship_p.db
-            if (!Save1(sqlShip.ExecuteNonQuery, "ヤマトT", Values(MapYamato(), "送り状発行システム種類", RadioValue(new[] { "B2", "B2Web" }, yam_RBb2, yam_RBb2w),
+            ps = new List<SQLiteParameter>();
+            sql = C_SetTable.Update("ヤマトT", ps, Values(MapYamato(), "送り状発行システム種類", RadioValue(new[] { "B2", "B2Web" }, yam_RBb2, yam_RBb2w),
                     "コード出力", CodeOut(yam_CBin, rBtn_1)))
-                || !Save1(sqlShip.ExecuteNonQuery, "郵便T", Values(MapYupuri(), "商品コード出力", CodeOut(yup_cBox_商品コード, rBtn1)))
-                || !Save1(sqlShip.ExecuteNonQuery, "佐川T", Values(MapSagawa(), "商品コード出力", CodeOut(s_checkB_商品コード, rBtn1s),
+                + C_SetTable.Update("郵便T", ps, Values(MapYupuri(), "商品コード出力", CodeOut(yup_cBox_商品コード, rBtn1)))
+                + C_SetTable.Update("佐川T", ps, Values(MapSagawa(), "商品コード出力", CodeOut(s_checkB_商品コード, rBtn1s),
                     "配達時間帯", RadioValue(new[] { "1", "2" }, radioBtn1, radioBtn2), "出荷個数", RadioValue(new[] { "1", "0" }, rBtn_suu, rBtn_1suu)))
-                || !Save1(sqlShip.ExecuteNonQuery, "西濃T", Values(MapSeino(), "商品コード出力", CodeOut(sei_checkB_商品コード, sei_rBtn1)))
-                || !Save1(sqlShip.ExecuteNonQuery, "福山T", Values(MapFuku(), "商品コード出力", CodeOut(fuku_checkB_商品コード, fuku_rBtn1))))
-                return;
+                + C_SetTable.Update("西濃T", ps, Values(MapSeino(), "商品コード出力", CodeOut(sei_checkB_商品コード, sei_rBtn1)))
+                + C_SetTable.Update("福山T", ps, Values(MapFuku(), "商品コード出力", CodeOut(fuku_checkB_商品コード, fuku_rBtn1)));
+            if (!C_SetTable.Saved(sqlShip.ExecuteNonQuery(sql, ps))) return;
 
             // ログイン情報
             set.R_login_id = r_Login_ID1TextBox.Text;
