@@ -234,6 +234,16 @@ namespace RoboTenPrp
             return true;
         }
 
+        /// <summary>
+        /// 数値に変換（数値でなければ0）
+        /// </summary>
+        public static int ToInt(object value)
+        {
+            int n;
+            int.TryParse(value.ToString(), out n);
+            return n;
+        }
+
         public static void UpdateOrderId(int orderid)
         {            
             //IDが1を使っているので最後のIDをそのまま使わせて２から登録してもらう

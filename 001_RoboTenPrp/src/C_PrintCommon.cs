@@ -58,14 +58,7 @@ namespace RoboTenPrp
         {
             return rows.Cast<DataGridViewRow>().OrderBy(r => r.Index).Select(r => ((DataRowView)r.DataBoundItem).Row)
                 .GroupBy(r => r["受注番号"].ToString())
-                .Select(g => g.OrderBy(r => Num(r["受注連番"])).ToArray()).ToList();
-        }
-
-        public static int Num(object value)
-        {
-            int n;
-            int.TryParse(value.ToString(), out n);
-            return n;
+                .Select(g => g.OrderBy(r => C_Common.ToInt(r["受注連番"])).ToArray()).ToList();
         }
 
         /// <summary>

@@ -25,10 +25,10 @@ namespace RoboTenPrp
             InitializeComponent();
             atena = sqlRobo.ExecuteDataTable("select * from robo_atenaT where ID=1").Rows[0];
             config = sqlConfig.ExecuteDataTable("select * from 共通T where id=1").Rows[0];
-            retu = Math.Max(1, C_PrintCommon.Num(atena["列"]));
-            gyo = Math.Max(1, C_PrintCommon.Num(atena["行"]));
+            retu = Math.Max(1, C_Common.ToInt(atena["列"]));
+            gyo = Math.Max(1, C_Common.ToInt(atena["行"]));
             foreach (DataRow[] o in C_PrintCommon.Orders(_row))
-                for (int i = 0; i < Math.Max(1, C_PrintCommon.Num(atena["print_n"])); i++) labels.Add(o[0]);
+                for (int i = 0; i < Math.Max(1, C_Common.ToInt(atena["print_n"])); i++) labels.Add(o[0]);
         }
 
         private void F_Atena_Load(object sender, EventArgs e)

@@ -149,8 +149,8 @@ namespace RoboTenPrp
                 strOrderUniq = c["売上ID"].ToString();
                 intRenban++;
 
-                int intSeikyu = ToInt(c["合計金額"]);
-                int intPoint = ToInt(c["使用ポイント"]);
+                int intSeikyu = C_Common.ToInt(c["合計金額"]);
+                int intPoint = C_Common.ToInt(c["使用ポイント"]);
 
                 DataRow dr = dtOrder.NewRow();
 
@@ -174,9 +174,9 @@ namespace RoboTenPrp
                 dr["備考"] = c["備考"];
 
                 //金額
-                dr["合計"] = ToInt(c["商品合計"]);
-                dr["送料"] = ToInt(c["送料"]);
-                dr["代引き手数料"] = ToInt(c["決済手数料"]);
+                dr["合計"] = C_Common.ToInt(c["商品合計"]);
+                dr["送料"] = C_Common.ToInt(c["送料"]);
+                dr["代引き手数料"] = C_Common.ToInt(c["決済手数料"]);
                 dr["ポイント利用額"] = intPoint;
                 dr["クーポン利用額"] = 0;
                 dr["消費税"] = 0;
@@ -188,8 +188,8 @@ namespace RoboTenPrp
                 dr["商品コード"] = c["型番"];
                 dr["商品名"] = c["商品名"];
                 dr["商品詳細"] = c["オプション"];
-                dr["単価"] = ToInt(c["販売価格"]);
-                dr["個数"] = ToInt(c["販売個数"]);
+                dr["単価"] = C_Common.ToInt(c["販売価格"]);
+                dr["個数"] = C_Common.ToInt(c["販売個数"]);
 
                 dr["受注連番"] = intRenban;
                 dr["レコードナンバー"] = intRenban;
@@ -207,13 +207,6 @@ namespace RoboTenPrp
             }
 
             if (dt.Rows.Count > 0) intOrderID++;
-        }
-
-        private int ToInt(object o)
-        {
-            int i;
-            int.TryParse(o.ToString(), out i);
-            return i;
         }
 
         /// <summary>

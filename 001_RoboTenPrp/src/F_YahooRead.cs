@@ -99,10 +99,10 @@ namespace RoboTenPrp
 
                 //商品合計
                 int intGoukei = 0;
-                foreach (DataRow it in items) intGoukei += ToInt(it["UnitPrice"]) * ToInt(it["Quantity"]);
+                foreach (DataRow it in items) intGoukei += C_Common.ToInt(it["UnitPrice"]) * C_Common.ToInt(it["Quantity"]);
 
-                int intSeikyu = ToInt(o["TotalPrice"]);
-                int intPoint = ToInt(o["UsePoint"]);
+                int intSeikyu = C_Common.ToInt(o["TotalPrice"]);
+                int intPoint = C_Common.ToInt(o["UsePoint"]);
 
                 for (int i = 0; i < items.Length; i++)
                 {
@@ -128,10 +128,10 @@ namespace RoboTenPrp
                     dr["備考"] = o["BuyerComments"];
 
                     //金額（F_Yahoo_CSVで書き戻す項目）
-                    dr["送料"] = ToInt(o["ShipCharge"]);
-                    dr["代引き手数料"] = ToInt(o["PayCharge"]);
-                    dr["ギフト包装料"] = ToInt(o["GiftWrapCharge"]);
-                    dr["値引き"] = ToInt(o["Discount"]);
+                    dr["送料"] = C_Common.ToInt(o["ShipCharge"]);
+                    dr["代引き手数料"] = C_Common.ToInt(o["PayCharge"]);
+                    dr["ギフト包装料"] = C_Common.ToInt(o["GiftWrapCharge"]);
+                    dr["値引き"] = C_Common.ToInt(o["Discount"]);
                     dr["ポイント利用額"] = intPoint;
                     dr["クーポン利用額"] = 0;
                     dr["消費税"] = 0;
@@ -142,8 +142,8 @@ namespace RoboTenPrp
                     //商品
                     dr["商品コード"] = items[i]["ItemId"];
                     dr["商品名"] = items[i]["Title"];
-                    dr["単価"] = ToInt(items[i]["UnitPrice"]);
-                    dr["個数"] = ToInt(items[i]["Quantity"]);
+                    dr["単価"] = C_Common.ToInt(items[i]["UnitPrice"]);
+                    dr["個数"] = C_Common.ToInt(items[i]["Quantity"]);
                     dr["レコードナンバー"] = items[i]["LineId"];
 
                     dr["受注連番"] = i + 1;
@@ -187,13 +187,6 @@ namespace RoboTenPrp
                 }
             }
             dr["商品詳細"] = strDetail.TrimEnd('\n');
-        }
-
-        private int ToInt(object o)
-        {
-            int i;
-            int.TryParse(o.ToString(), out i);
-            return i;
         }
     }
 }

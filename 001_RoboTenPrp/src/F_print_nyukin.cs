@@ -36,7 +36,7 @@ namespace RoboTenPrp
             {
                 y += 15;
                 string[] s = Array.ConvertAll(COLS, c => rows[i][c].ToString());
-                s[6] = C_PrintCommon.Num(s[6]).ToString("#,0");
+                s[6] = C_Common.ToInt(s[6]).ToString("#,0");
                 Row(g, r, y, s);
             }
         }

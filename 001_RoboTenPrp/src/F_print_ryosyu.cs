@@ -38,7 +38,7 @@ namespace RoboTenPrp
             g.DrawString("領　収　書", C_PrintCommon.font_l, Brushes.Black, new RectangleF(r.X, r.Y, r.Width, 30), new StringFormat { Alignment = StringAlignment.Center });
             g.DrawString("発行日：" + DateTime.Today.ToString("yyyy年MM月dd日") + "\r\n受注番号：" + r0["受注番号"], C_PrintCommon.font_s, Brushes.Black, r.X + r.Width * 0.6f, r.Y + 36);
             g.DrawString(C_PrintCommon.Name(r0["領収書"], r0["注文者氏名"]) + "　様", C_PrintCommon.font_m, Brushes.Black, r.X, r.Y + 65);
-            g.DrawString("￥" + C_PrintCommon.Num(r0["請求金額"]).ToString("#,0") + "-", C_PrintCommon.font_l, Brushes.Black, new RectangleF(r.X, r.Y + 100, r.Width, 30), new StringFormat { Alignment = StringAlignment.Center });
+            g.DrawString("￥" + C_Common.ToInt(r0["請求金額"]).ToString("#,0") + "-", C_PrintCommon.font_l, Brushes.Black, new RectangleF(r.X, r.Y + 100, r.Width, 30), new StringFormat { Alignment = StringAlignment.Center });
             g.DrawLine(Pens.Black, r.X + r.Width * 0.2f, r.Y + 130, r.X + r.Width * 0.8f, r.Y + 130);
             g.DrawString("但し　" + sina + "　として\r\n上記正に領収いたしました。", C_PrintCommon.font_m, Brushes.Black, r.X + r.Width * 0.2f, r.Y + 145);
             g.DrawString(C_PrintCommon.Sender(config, r0["分類"].ToString()), C_PrintCommon.font_s, Brushes.Black, r.X + r.Width * 0.5f, r.Y + 200);

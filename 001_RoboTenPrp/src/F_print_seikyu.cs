@@ -37,7 +37,7 @@ namespace RoboTenPrp
             g.DrawString(C_PrintCommon.Sender(config, r0["分類"].ToString()), C_PrintCommon.font_s, Brushes.Black, r.X + r.Width * 0.6f, r.Y + 45);
 
             float y = r.Y + 160;
-            g.DrawString("ご請求金額　￥" + C_PrintCommon.Num(r0["請求金額"]).ToString("#,0") + "-", C_PrintCommon.font_m, Brushes.Black, r.X, y);
+            g.DrawString("ご請求金額　￥" + C_Common.ToInt(r0["請求金額"]).ToString("#,0") + "-", C_PrintCommon.font_m, Brushes.Black, r.X, y);
             y += 30;
             float[] xs = { r.X, r.X + r.Width * 0.6f, r.X + r.Width * 0.75f, r.X + r.Width * 0.85f, r.Right };
             Line(g, xs, y, "商品名", "単価", "個数", "金額");
@@ -45,14 +45,14 @@ namespace RoboTenPrp
             g.DrawLine(Pens.Black, r.X, y, r.Right, y);
             foreach (DataRow d in o)
             {
-                int tanka = C_PrintCommon.Num(d["単価"]), kosu = C_PrintCommon.Num(d["個数"]);
+                int tanka = C_Common.ToInt(d["単価"]), kosu = C_Common.ToInt(d["個数"]);
                 Line(g, xs, y + 3, d["商品名"].ToString().Replace("\n", " "), tanka.ToString("#,0"), kosu.ToString(), (tanka * kosu).ToString("#,0"));
                 y += 15;
             }
             g.DrawLine(Pens.Black, r.X, y + 3, r.Right, y + 3);
-            Line(g, xs, y + 6, "", "送料", "", C_PrintCommon.Num(r0["送料"]).ToString("#,0"));
-            Line(g, xs, y + 21, "", "手数料", "", (C_PrintCommon.Num(r0["代引き手数料"]) + C_PrintCommon.Num(r0["決済手数料"])).ToString("#,0"));
-            Line(g, xs, y + 36, "", "ご請求金額", "", C_PrintCommon.Num(r0["請求金額"]).ToString("#,0"));
+            Line(g, xs, y + 6, "", "送料", "", C_Common.ToInt(r0["送料"]).ToString("#,0"));
+            Line(g, xs, y + 21, "", "手数料", "", (C_Common.ToInt(r0["代引き手数料"]) + C_Common.ToInt(r0["決済手数料"])).ToString("#,0"));
+            Line(g, xs, y + 36, "", "ご請求金額", "", C_Common.ToInt(r0["請求金額"]).ToString("#,0"));
 
             // 振込先
             string bank = "";
