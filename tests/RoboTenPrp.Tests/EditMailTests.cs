@@ -1,10 +1,7 @@
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -188,53 +185,6 @@ namespace RoboTenPrp.Tests
             DataRow r = Orders("ID,受注連番,受注番号,注文者氏名,ギフト包装料,のし名入れ,分類").Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { 50L, 1L, "M-1", "山田", 300L, "山田", "Yahoo!ショッピング" }, r.ItemArray);
             Assert.Equal(51L, new SQLiteConfigCommon().ExecuteDataTable("select ID_No from 共通T").Rows[0][0]);
-        }
-
-        // A local SMTP server (Debian's python3-aiosmtpd) that writes each message it takes to a
-        // file and refuses recipients starting with "ng".
-        sealed class Smtp : IDisposable
-        {
-            const string Handler =
-                "import email, email.policy, os\n" +
-                "class Capture:\n" +
-                "    def __init__(self, out): self.out = out\n" +
-                "    @classmethod\n" +
-                "    def from_cli(cls, parser, *args): return cls(*args)\n" +
-                "    async def handle_RCPT(self, server, session, envelope, address, rcpt_options):\n" +
-                "        if address.startswith('ng'): return '550 refused'\n" +
-                "        envelope.rcpt_tos.append(address)\n" +
-                "        return '250 OK'\n" +
-                "    async def handle_DATA(self, server, session, envelope):\n" +
-                "        m = email.message_from_bytes(envelope.content, policy=email.policy.default)\n" +
-                "        with open(os.path.join(self.out, '%03d.txt' % len(os.listdir(self.out))), 'w', encoding='utf-8') as f:\n" +
-                "            f.write(' '.join(envelope.rcpt_tos) + '\\n' + m['subject'] + '\\n' + m.get_body(('plain',)).get_content())\n" +
-                "        return '250 OK'\n";
-            readonly Process p;
-            readonly string outDir;
-            public readonly int Port;
-
-            public Smtp()
-            {
-                string dir = TestEnv.Dir();
-                outDir = Directory.CreateDirectory(Path.Combine(dir, "out")).FullName;
-                File.WriteAllText(Path.Combine(dir, "capture.py"), Handler);
-                TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-                l.Start();
-                Port = ((IPEndPoint)l.LocalEndpoint).Port;
-                l.Stop();
-                ProcessStartInfo psi = new ProcessStartInfo("/usr/bin/python3", "-m aiosmtpd -n -l 127.0.0.1:" + Port + " -c capture.Capture " + outDir) { UseShellExecute = false };
-                psi.EnvironmentVariables["PYTHONPATH"] = dir;
-                p = Process.Start(psi);
-                for (int i = 0; ; i++)
-                {
-                    try { using (new TcpClient("127.0.0.1", Port)) return; }
-                    catch (SocketException) { if (i > 100) throw; System.Threading.Thread.Sleep(100); }
-                }
-            }
-
-            public string[] Mails { get { return Directory.GetFiles(outDir).OrderBy(x => x).Select(File.ReadAllText).ToArray(); } }
-
-            public void Dispose() { p.Kill(); p.WaitForExit(); p.Dispose(); }
         }
 
         // 楽天以外の送信設定とサンクスメールのテンプレート（次ステータス 入金待）

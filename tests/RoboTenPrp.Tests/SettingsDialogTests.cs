@@ -1,9 +1,7 @@
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -178,16 +176,9 @@ namespace RoboTenPrp.Tests
         {
             TestEnv.Fresh();
             int port;
-            TcpListener l = new TcpListener(System.Net.IPAddress.Loopback, 0);
-            l.Start(); port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port; l.Stop();
-            string box = Path.Combine(TestEnv.Dir(), "mail");
-            Process smtp = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m aiosmtpd -n -l 127.0.0.1:" + port + " -c aiosmtpd.handlers.Mailbox " + box) { UseShellExecute = false });
-            try
+            using (Smtp smtp = new Smtp())
             {
-                for (int i = 0; i < 50; i++)
-                {
-                    try { new TcpClient("127.0.0.1", port).Close(); break; } catch (SocketException) { System.Threading.Thread.Sleep(100); }
-                }
+                port = smtp.Port;
                 F_Main main = Main();
                 Ui ui;
                 using (ui = Dialog<F_SetMail>(() => Menu(main, "MailSetToolStripMenuItem"), f =>
@@ -206,9 +197,8 @@ namespace RoboTenPrp.Tests
                 })) { }
                 Close(main);
                 Assert.Contains(ui.Messages, m => m.StartsWith("テストメール送信完了"));
-                Assert.NotEmpty(Directory.GetFiles(Path.Combine(box, "new")));
+                Assert.NotEmpty(smtp.Mails);
             }
-            finally { smtp.Kill(); smtp.WaitForExit(); }
 
             DataRow r = new SQLiteMailCommon().ExecuteDataTable("select * from MailSetT").Rows[0];
             Assert.Equal(new object[] { "127.0.0.1", port.ToString(), "shop", "pw", "1", "0" },

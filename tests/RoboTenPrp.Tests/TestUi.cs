@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -109,5 +112,52 @@ namespace RoboTenPrp.Tests
             Directory.CreateDirectory(d);
             return d;
         }
+    }
+
+    // A local SMTP server (Debian's python3-aiosmtpd) that writes each message it takes to a
+    // file and refuses recipients starting with "ng".
+    internal sealed class Smtp : IDisposable
+    {
+        const string Handler =
+            "import email, email.policy, os\n" +
+            "class Capture:\n" +
+            "    def __init__(self, out): self.out = out\n" +
+            "    @classmethod\n" +
+            "    def from_cli(cls, parser, *args): return cls(*args)\n" +
+            "    async def handle_RCPT(self, server, session, envelope, address, rcpt_options):\n" +
+            "        if address.startswith('ng'): return '550 refused'\n" +
+            "        envelope.rcpt_tos.append(address)\n" +
+            "        return '250 OK'\n" +
+            "    async def handle_DATA(self, server, session, envelope):\n" +
+            "        m = email.message_from_bytes(envelope.content, policy=email.policy.default)\n" +
+            "        with open(os.path.join(self.out, '%03d.txt' % len(os.listdir(self.out))), 'w', encoding='utf-8') as f:\n" +
+            "            f.write(' '.join(envelope.rcpt_tos) + '\\n' + m['subject'] + '\\n' + m.get_body(('plain',)).get_content())\n" +
+            "        return '250 OK'\n";
+        readonly Process p;
+        readonly string outDir;
+        public readonly int Port;
+
+        public Smtp()
+        {
+            string dir = TestEnv.Dir();
+            outDir = Directory.CreateDirectory(Path.Combine(dir, "out")).FullName;
+            File.WriteAllText(Path.Combine(dir, "capture.py"), Handler);
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            Port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            ProcessStartInfo psi = new ProcessStartInfo("/usr/bin/python3", "-m aiosmtpd -n -l 127.0.0.1:" + Port + " -c capture.Capture " + outDir) { UseShellExecute = false };
+            psi.EnvironmentVariables["PYTHONPATH"] = dir;
+            p = Process.Start(psi);
+            for (int i = 0; ; i++)
+            {
+                try { using (new TcpClient("127.0.0.1", Port)) return; }
+                catch (SocketException) { if (i > 100) throw; System.Threading.Thread.Sleep(100); }
+            }
+        }
+
+        public string[] Mails { get { return Directory.GetFiles(outDir).OrderBy(x => x).Select(File.ReadAllText).ToArray(); } }
+
+        public void Dispose() { p.Kill(); p.WaitForExit(); p.Dispose(); }
     }
 }
