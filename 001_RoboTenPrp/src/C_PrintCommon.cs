@@ -52,13 +52,13 @@ namespace RoboTenPrp
         }
 
         /// <summary>
-        /// 選択行を受注番号ごとにまとめる（表示順、受注内は受注連番順）
+        /// 選択行の受注ごとに、グリッドの表の全明細（表示順、受注内は受注連番順）
         /// </summary>
         public static List<DataRow[]> Orders(DataGridViewSelectedRowCollection rows)
         {
             return rows.Cast<DataGridViewRow>().OrderBy(r => r.Index).Select(r => ((DataRowView)r.DataBoundItem).Row)
                 .GroupBy(r => r["受注番号"].ToString())
-                .Select(g => g.OrderBy(r => C_Common.ToInt(r["受注連番"])).ToArray()).ToList();
+                .Select(g => g.First().Table.Select().Where(r => r["受注番号"].ToString() == g.Key).OrderBy(r => C_Common.ToInt(r["受注連番"])).ToArray()).ToList();
         }
 
         /// <summary>

@@ -174,8 +174,18 @@ namespace RoboTenPrp
 
         private void 受注入力ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            F_DataInput f_di = new F_DataInput(new DataGridView { DataSource = new BindingSource(dtOrder_all, "") });
-            if (f_di.ShowDialog(this) == DialogResult.OK) treeView1_Dysp(treeView1.SelectedNode.Name);
+            DataTable dt = C_DataTableCommon.OrderDataTable();
+            F_DataInput f_di = new F_DataInput(new DataGridView { DataSource = new BindingSource(dt, "") });
+            if (f_di.ShowDialog(this) == DialogResult.OK)
+            {
+                Order_all_save = 1;
+                AddTable(dt);
+                OptimizeItemName();
+                BlackListShow();
+                DB_Save2();
+                if (treeView1.SelectedNode != null) treeView1_Dysp(treeView1.SelectedNode.Name);
+                else treeView1_Dysp("新規");
+            }
             f_di.Dispose();
         }
 

@@ -56,7 +56,7 @@ namespace RoboTenPrp
                             r[i]["配送区分"] = dtConfig2.Rows[0]["デフォルト配送区分"].ToString();
                         }
                     }
-                    int cnt_start = int.Parse(dtConfig2.Rows[0]["ID_No"].ToString()) + dtOrder.Rows.Count;
+                    int cnt_start = int.Parse(sqlConfig.ExecuteDataTable("select ID_No from 共通T", null).Rows[0]["ID_No"].ToString()) + dtOrder.Rows.Count;
                     cnt_start = cr.AddOrderId(dtOrder, cnt_start);
                     Order_all_save = 1;
                     C_Common.UpdateOrderId(cnt_start);

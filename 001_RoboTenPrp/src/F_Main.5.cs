@@ -399,7 +399,7 @@ namespace RoboTenPrp
                         }
                     }
 
-                    int id_count = Int32.Parse(dtConfig2.Rows[0]["ID_No"].ToString()) + dtOrder.Rows.Count;
+                    int id_count = Int32.Parse(sqlConfig.ExecuteDataTable("select ID_No from 共通T", null).Rows[0]["ID_No"].ToString()) + dtOrder.Rows.Count;
                     //IDの降り直し
                     id_count = C_Csv_RMS.AddOrderId(dtOrder, id_count);
                     Order_all_save = 1;

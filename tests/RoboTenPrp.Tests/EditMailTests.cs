@@ -180,10 +180,12 @@ namespace RoboTenPrp.Tests
             using (F_Main f = Open())
             {
                 Click(f, "受注入力ToolStripMenuItem");
+                Assert.Equal("新規", Get<TreeView>(f, "treeView1").SelectedNode.Name);
+                Assert.Equal("M-1", Get<DataGridView>(f, "dgvMain").Rows.Cast<DataGridViewRow>().Single().Cells["受注番号"].Value);
                 f.Close();
             }
-            DataRow r = Orders("ID,受注連番,受注番号,注文者氏名,ギフト包装料,のし名入れ,分類").Rows.Cast<DataRow>().Single();
-            Assert.Equal(new object[] { 50L, 1L, "M-1", "山田", 300L, "山田", "Yahoo!ショッピング" }, r.ItemArray);
+            DataRow r = Orders("ID,受注連番,受注番号,注文者氏名,ギフト包装料,のし名入れ,分類,ロボ店長ステータス").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { 50L, 1L, "M-1", "山田", 300L, "山田", "Yahoo!ショッピング", "新規" }, r.ItemArray);
             Assert.Equal(51L, new SQLiteConfigCommon().ExecuteDataTable("select ID_No from 共通T").Rows[0][0]);
         }
 

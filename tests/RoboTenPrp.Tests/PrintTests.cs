@@ -128,14 +128,15 @@ namespace RoboTenPrp.Tests
                 DataGridView dgv = Get<DataGridView>(f, "dgvMain");
                 dgv.ClearSelection();
                 foreach (DataGridViewRow r in dgv.Rows)
-                    r.Selected = r.Cells["受注番号"].Value.ToString() != "C-3";
+                    r.Selected = r.Cells["受注番号"].Value.ToString() != "C-3" && r.Cells["商品名"].Value.ToString() != "品A";   // one line of A-1
                 invoices = Printed(() => Call(f, "link_print請_LinkClicked"));
                 receipts = Printed(() => Call(f, "link_print領_Click"));
                 labels = Printed(() => Call(f, "link_atena_LinkClicked"));
                 f.Close();
             }
             Assert.Equal(2, invoices.Item2);
-            foreach (string s in new[] { "ご請求金額", "山田太郎", "3,300", "品B", "1,800", "楽天テスト店", "佐藤次郎", "5,500", "自社テスト店", "テスト銀行" })
+            // every line of A-1: 品A 1,000 + 品B 1,800 + 送料 500 = 3,300
+            foreach (string s in new[] { "ご請求金額", "山田太郎", "3,300", "品A", "1,000", "品B", "1,800", "楽天テスト店", "佐藤次郎", "5,500", "自社テスト店", "テスト銀行" })
                 Assert.Contains(s, invoices.Item3);
             Assert.Equal(2, receipts.Item2);
             foreach (string s in new[] { "領収いたしました", "山田太郎", "3,300", "佐藤商店", "5,500", "雑貨代" })

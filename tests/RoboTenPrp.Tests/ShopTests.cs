@@ -276,6 +276,9 @@ namespace RoboTenPrp.Tests
         }
 
         /// <summary>The CSV as a table of text columns, as the main window hands it to the readers.</summary>
+        const string RmsCols = "受注番号,注文日,注文時間,ひとことメモ,注文者名字,注文者名前,注文者名字フリガナ,注文者名前フリガナ,注文者郵便番号１,注文者郵便番号２,注文者住所：都道府県,注文者住所：都市区,注文者住所：町以降,注文者電話番号１,注文者電話番号２,注文者電話番号３,請求金額(-99999=無効値),合計,ポイント利用額,決済方法,クレジットカード分割備考,クレジットカード種類,送付先名字,送付先名前,送付先名字フリガナ,送付先名前フリガナ,送付先郵便番号１,送付先郵便番号２,送付先住所：都道府県,送付先住所：都市区,送付先住所：町以降,送付先電話番号１,送付先電話番号２,送付先電話番号３,のし,消費税(-99999=無効値),送料(-99999=無効値),代引料(-99999=無効値),メールアドレス,ラッピング料金(包装紙),ラッピング種類(包装紙),商品名,商品番号,個数,単価,レコードナンバー,楽天バンク決済手数料,利用端末";
+        const string PayCols = "注文番号,注文日時,ひとことメモ,注文者姓,注文者名,注文者姓カナ,注文者名カナ,注文者郵便番号1,注文者郵便番号2,注文者住所都道府県,注文者住所郡市区,注文者住所それ以降の住所,注文者電話番号1,注文者電話番号2,注文者電話番号3,請求金額,合計金額,ポイント利用額,支払方法名,クレジットカード支払い回数,クレジットカード支払い方法,送付先姓,送付先名,送付先姓カナ,送付先名カナ,送付先郵便番号1,送付先郵便番号2,送付先住所都道府県,送付先住所郡市区,送付先住所それ以降の住所,送付先電話番号1,送付先電話番号2,送付先電話番号3,のし,コメント,送付先消費税合計,送付先送料,送付先代引料,注文者メールアドレス,ラッピング料金1,ラッピング料金2,ラッピング名1,ラッピング名2,商品名,商品番号,項目・選択肢,個数,単価,送付先ID,利用端末,商品管理番号";
+
         static DataTable ReadRms(string text)
         {
             return new C_CsvFile(C_CsvFile.TYPE_RAKUTEN).ins_csv(Save(TestEnv.Dir(), "rms.csv", text));
@@ -287,7 +290,7 @@ namespace RoboTenPrp.Tests
             TestEnv.Fresh();
             var rms = new C_Csv_RMS();
             DataTable dt = C_DataTableCommon.OrderDataTable();
-            Assert.True(rms.RMS_CsvCreateDataTable(dt, ReadRms(Csv("受注番号,注文日,注文時間,ひとことメモ,注文者名字,注文者名前,注文者名字フリガナ,注文者名前フリガナ,注文者郵便番号１,注文者郵便番号２,注文者住所：都道府県,注文者住所：都市区,注文者住所：町以降,注文者電話番号１,注文者電話番号２,注文者電話番号３,請求金額(-99999=無効値),合計,ポイント利用額,決済方法,クレジットカード分割備考,クレジットカード種類,送付先名字,送付先名前,送付先名字フリガナ,送付先名前フリガナ,送付先郵便番号１,送付先郵便番号２,送付先住所：都道府県,送付先住所：都市区,送付先住所：町以降,送付先電話番号１,送付先電話番号２,送付先電話番号３,のし,消費税(-99999=無効値),送料(-99999=無効値),代引料(-99999=無効値),メールアドレス,ラッピング料金(包装紙),ラッピング種類(包装紙),商品名,商品番号,個数,単価,レコードナンバー,楽天バンク決済手数料,利用端末",
+            Assert.True(rms.RMS_CsvCreateDataTable(dt, ReadRms(Csv(RmsCols,
                 "受注番号=100-1|注文日=2024-06-02|注文時間=10:00:00|注文者名字=田中|注文者名前=実|請求金額(-99999=無効値)=2000|ポイント利用額=100|レコードナンバー=11|利用端末=1",
                 "受注番号=100-1|注文日=2024-06-02|注文時間=10:00:00|請求金額(-99999=無効値)=2000|ポイント利用額=100|レコードナンバー=12|利用端末=0",
                 "受注番号=100-2|注文日=2024-06-01|注文時間=09:00:00|請求金額(-99999=無効値)=800|ポイント利用額=0|レコードナンバー=13|利用端末=0"))));
@@ -301,7 +304,7 @@ namespace RoboTenPrp.Tests
             Assert.Equal("100-2:40,100-1:41,100-1:41", string.Join(",", dt.Rows.Cast<DataRow>().Select(r => r["受注番号"] + ":" + r["ID"])));
 
             dt = C_DataTableCommon.OrderDataTable();
-            Assert.True(rms.RPay_CsvCreateDataTable(dt, ReadRms(Csv("注文番号,注文日時,ひとことメモ,注文者姓,注文者名,注文者姓カナ,注文者名カナ,注文者郵便番号1,注文者郵便番号2,注文者住所都道府県,注文者住所郡市区,注文者住所それ以降の住所,注文者電話番号1,注文者電話番号2,注文者電話番号3,請求金額,合計金額,ポイント利用額,支払方法名,クレジットカード支払い回数,クレジットカード支払い方法,送付先姓,送付先名,送付先姓カナ,送付先名カナ,送付先郵便番号1,送付先郵便番号2,送付先住所都道府県,送付先住所郡市区,送付先住所それ以降の住所,送付先電話番号1,送付先電話番号2,送付先電話番号3,のし,コメント,送付先消費税合計,送付先送料,送付先代引料,注文者メールアドレス,ラッピング料金1,ラッピング料金2,ラッピング名1,ラッピング名2,商品名,商品番号,項目・選択肢,個数,単価,送付先ID,利用端末,商品管理番号",
+            Assert.True(rms.RPay_CsvCreateDataTable(dt, ReadRms(Csv(PayCols,
                 "注文番号=200-1|注文日時=2024-06-03 10:00:00|送付先住所都道府県=東京都|送付先ID=21|ラッピング料金1=100|ラッピング料金2=50|請求金額=3000",
                 "注文番号=200-1|注文日時=2024-06-03 10:00:00|送付先住所都道府県=大阪府|送付先ID=22|請求金額=3000"))));
             Assert.Equal("1,2", Col(dt, "受注連番"));
@@ -309,6 +312,31 @@ namespace RoboTenPrp.Tests
             Assert.Equal("21,22", Col(dt, "レコードナンバー"));
             Assert.Equal("150", dt.Rows[0]["ギフト包装料"]);
             Assert.Equal("東京都11", dt.Rows[0]["送付先住所"]);
+        }
+
+        [Fact]
+        public void RmsThenRakutenPayCsvInOneSessionKeepEveryOrder()
+        {
+            TestEnv.Fresh();
+            string dir = TestEnv.Dir();
+            var files = new Queue<string>(new[] {
+                Save(dir, "rms.csv", Csv(RmsCols, "受注番号=101|注文日=2024-06-01|注文時間=09:00:00|レコードナンバー=1", "受注番号=101|注文日=2024-06-01|注文時間=09:00:00|レコードナンバー=2",
+                    "受注番号=102|注文日=2024-06-02|注文時間=09:00:00|レコードナンバー=3")),
+                Save(dir, "pay.csv", Csv(PayCols, "注文番号=201|注文日時=2024-06-03 10:00:00|送付先ID=4", "注文番号=202|注文日時=2024-06-04 10:00:00|送付先ID=5")) });
+            new SQLiteRoboCommon().ExecuteNonQuery("update 個別_fileT set robo_bk書込みパス='" + dir + "'");
+            using (new Ui(f => Ui.MessageText(f) != null ? Ui.Press(f, "Yes") || Ui.Press(f, "OK")
+                             : files.Count > 0 && Ui.ChooseFile(f, files.Peek()) && files.Dequeue() != null))
+            using (F_Main f = new F_Main())
+            {
+                f.Show();
+                Application.DoEvents();
+                foreach (string item in new[] { "楽天CSV読込ToolStripMenuItem1", "楽天ペイ用CSV読込ToolStripMenuItem" })
+                    ((ToolStripItem)typeof(F_Main).GetField(item, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f)).PerformClick();
+                f.Close();
+            }
+            DataTable dt = new SQLiteOrderCommon().ExecuteDataTable("select 受注番号,ID from 受注T order by 受注番号,受注連番");
+            Assert.Equal("101,101,102,201,202", Col(dt, "受注番号"));
+            Assert.Equal(4, dt.Rows.Cast<DataRow>().Select(r => r["ID"]).Distinct().Count());
         }
 
         [Fact]
