@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Data.SQLite;
 using System.Windows.Forms;
 
@@ -39,12 +41,30 @@ namespace RoboTenPrp
             return sql;
         }
 
-        // 編集中のセルを確定して、グリッドの表の行（削除した行を除く）を返す
+        // 表の列（同じ名前・見出し）と行をグリッドに入れる
+        // バインドしない：Monoではバインドしたグリッドの新しい行に入力した値が表に入らない
+        public static void Fill(DataGridView dgv, DataTable dt)
+        {
+            foreach (DataColumn c in dt.Columns)
+            {
+                DataGridViewColumn col = c.DataType == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                col.Name = col.HeaderText = c.ColumnName;
+                dgv.Columns.Add(col);
+            }
+            foreach (DataRow r in dt.Rows) dgv.Rows.Add(r.ItemArray);
+        }
+
+        // 編集中のセルを確定して、グリッドの行（最後の空の行を除く）を表の行にして返す
         public static DataRow[] Rows(DataGridView dgv)
         {
             dgv.EndEdit();
-            dgv.BindingContext[dgv.DataSource].EndCurrentEdit();
-            return ((DataTable)dgv.DataSource).Select();
+            DataTable dt = new DataTable();
+            foreach (DataGridViewColumn c in dgv.Columns) dt.Columns.Add(c.Name, typeof(object));
+            foreach (DataGridViewRow r in dgv.Rows)
+            {
+                if (!r.IsNewRow) dt.Rows.Add(r.Cells.Cast<DataGridViewCell>().Select(c => c.Value ?? DBNull.Value).ToArray());
+            }
+            return dt.Select();
         }
 
         // 保存結果の確認　失敗(-1)ならメッセージ

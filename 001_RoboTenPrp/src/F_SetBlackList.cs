@@ -19,7 +19,7 @@ namespace RoboTenPrp
 
         private void F_SetBlackList_Load(object sender, EventArgs e)
         {
-            dgv_black.DataSource = sqlWord.ExecuteDataTable("select 名前 from ブラックリストT order by ID", null);
+            C_SetTable.Fill(dgv_black, sqlWord.ExecuteDataTable("select 名前 from ブラックリストT order by ID", null));
         }
 
         // 保存（空欄の行は除く）

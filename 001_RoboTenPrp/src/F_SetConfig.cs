@@ -199,8 +199,8 @@ namespace RoboTenPrp
             checkB_page.Checked = op > 10;
             ShowRadio((op % 10).ToString(), new[] { "1", "2", "3" }, rBtn_P1, rBtn_P2, rBtn_P3);
             ShowRadio(com["okuri_flg"].ToString(), okuriVal, radioB_0, radioB_1, radioB_2, radioB_3, radioB_4, radioB_5);
-            dGV_Sstatus.DataSource = dtStatus;
-            GridView1.DataSource = sqlConfig.ExecuteDataTable("select " + string.Join(",", shipCols) + " from RMS配送会社T");
+            C_SetTable.Fill(dGV_Sstatus, dtStatus);
+            C_SetTable.Fill(GridView1, sqlConfig.ExecuteDataTable("select " + string.Join(",", shipCols) + " from RMS配送会社T"));
 
             // 発送日
             Show(day, MapShipDay());
@@ -371,10 +371,10 @@ namespace RoboTenPrp
             if (dGV_Sstatus.CurrentCell == null) return;
             int i = dGV_Sstatus.CurrentCell.RowIndex, j = i + d;
             if (j < 0 || j >= dGV_Sstatus.Rows.Count || dGV_Sstatus.Rows[i].IsNewRow || dGV_Sstatus.Rows[j].IsNewRow) return;
-            DataRowView a = (DataRowView)dGV_Sstatus.Rows[i].DataBoundItem, b = (DataRowView)dGV_Sstatus.Rows[j].DataBoundItem;
-            object v = a["名"];
-            a["名"] = b["名"];
-            b["名"] = v;
+            DataGridViewCell a = dGV_Sstatus.Rows[i].Cells["名"], b = dGV_Sstatus.Rows[j].Cells["名"];
+            object v = a.Value;
+            a.Value = b.Value;
+            b.Value = v;
             dGV_Sstatus.CurrentCell = dGV_Sstatus.Rows[j].Cells[0];
         }
 
@@ -388,7 +388,7 @@ namespace RoboTenPrp
             if (s == "" || lb_配送.Items.Contains(s)) return;
             lb_配送.Items.Add(s);
             x_CmbShipMethod.Items.Add(s);
-            ((DataTable)GridView1.DataSource).Rows.Add("0", s);
+            GridView1.Rows.Add("0", s);
             tB_配送会社.Text = "";
         }
 
@@ -398,7 +398,7 @@ namespace RoboTenPrp
             if (s == null) return;
             lb_配送.Items.Remove(s);
             x_CmbShipMethod.Items.Remove(s);
-            foreach (DataRow r in ((DataTable)GridView1.DataSource).Select("運送会社='" + s.Replace("'", "''") + "'")) r.Delete();
+            foreach (DataGridViewRow r in GridView1.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Cells["運送会社"].Value as string == s).ToList()) GridView1.Rows.Remove(r);
         }
 
         #endregion

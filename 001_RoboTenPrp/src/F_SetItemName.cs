@@ -19,7 +19,7 @@ namespace RoboTenPrp
 
         private void F_SetItemName_Load(object sender, EventArgs e)
         {
-            dgv_repl.DataSource = sqlWord.ExecuteDataTable("select 置換前,置換後,先頭 from 置換T order by ID", null);
+            C_SetTable.Fill(dgv_repl, sqlWord.ExecuteDataTable("select 置換前,置換後,先頭 from 置換T order by ID", null));
             DataRow r = sqlWord.ExecuteDataTable("select * from 除外T where ID=1", null).Rows[0];
             tB_next.Text = r["先頭ワード"].ToString();
             tB_last.Text = r["後尾ワード"].ToString();

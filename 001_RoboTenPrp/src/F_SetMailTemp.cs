@@ -13,6 +13,7 @@ namespace RoboTenPrp
         private SQLiteMailCommon sqlMail = new SQLiteMailCommon();
         private DataTable dtTemp;
         private readonly string[] kinds = { "サンクスメール", "NGメール", "入金確認メール", "発送メール" };
+        private readonly string[] bodies = { "本文1", "本文2", "署名" };
         private readonly string[] flags = { "モバイル用", "ゆうちょ用", "銀行用", "前払用", "その他用", "その他2用", "その他3用", "冒頭文" };
 
         public F_SetMailTemp()
@@ -23,23 +24,42 @@ namespace RoboTenPrp
         private void F_SetMailTemp_Load(object sender, EventArgs e)
         {
             dtTemp = sqlMail.ExecuteDataTable("select * from MailTempT order by ID", null);
-            dgv_temp.DataSource = dtTemp;
+            C_SetTable.Fill(dgv_temp, dtTemp);
             foreach (string s in new[] { "ID", "本文1", "本文2", "署名" }) dgv_temp.Columns[s].Visible = false;
             // 本文・署名は選んだ行のものを下の欄で編集
-            tB_body1.DataBindings.Add("Text", dtTemp, "本文1", true, DataSourceUpdateMode.OnPropertyChanged);
-            tB_body2.DataBindings.Add("Text", dtTemp, "本文2", true, DataSourceUpdateMode.OnPropertyChanged);
-            tB_sign.DataBindings.Add("Text", dtTemp, "署名", true, DataSourceUpdateMode.OnPropertyChanged);
+            dgv_temp.CurrentCellChanged += dgv_temp_CurrentCellChanged;
+            foreach (TextBox tb in Bodies()) tb.TextChanged += Body_TextChanged;
+            dgv_temp_CurrentCellChanged(dgv_temp, EventArgs.Empty);
+        }
+
+        private TextBox[] Bodies()
+        {
+            return new[] { tB_body1, tB_body2, tB_sign };
+        }
+
+        // 選んだ行の本文・署名を下の欄に
+        private void dgv_temp_CurrentCellChanged(object sender, EventArgs e)
+        {
+            for (int i = 0; i < bodies.Length; i++)
+                Bodies()[i].Text = dgv_temp.CurrentRow == null ? "" : Convert.ToString(dgv_temp.CurrentRow.Cells[bodies[i]].Value);
+        }
+
+        // 下の欄の変更を選んだ行に
+        private void Body_TextChanged(object sender, EventArgs e)
+        {
+            if (dgv_temp.CurrentRow == null) return;
+            DataGridViewCell c = dgv_temp.CurrentRow.Cells[bodies[Array.IndexOf(Bodies(), sender)]];
+            if (Convert.ToString(c.Value) != ((TextBox)sender).Text) c.Value = ((TextBox)sender).Text;
         }
 
         private void btn_add_Click(object sender, EventArgs e)
         {
-            this.BindingContext[dtTemp].AddNew();
+            dgv_temp.CurrentCell = dgv_temp.Rows[dgv_temp.Rows.Add()].Cells["テンプレート名"];
         }
 
         private void btn_del_Click(object sender, EventArgs e)
         {
-            CurrencyManager cm = (CurrencyManager)this.BindingContext[dtTemp];
-            if (cm.Count > 0) cm.RemoveAt(cm.Position);
+            if (dgv_temp.CurrentRow != null) dgv_temp.Rows.Remove(dgv_temp.CurrentRow);
         }
 
         // 保存　テンプレート名は必須、種別は決まった名前のみ

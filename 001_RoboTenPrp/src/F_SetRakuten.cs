@@ -22,13 +22,13 @@ namespace RoboTenPrp
 
         private void F_SetRakuten_Load(object sender, EventArgs e)
         {
-            dgv_status.DataSource = sqlConfig.ExecuteDataTable("select S_id,名 from RMSstatusT order by ID", null);
+            C_SetTable.Fill(dgv_status, sqlConfig.ExecuteDataTable("select S_id,名 from RMSstatusT order by ID", null));
             DataRow r = sqlConfig.ExecuteDataTable("select * from 楽天T where ID=1", null).Rows[0];
             string[] st = r["新規読込Status"].ToString().Split(sep, StringSplitOptions.RemoveEmptyEntries);
             if (st.Length > 1) tB_newName.Text = st[0];
             if (st.Length > 0) tB_newId.Text = st[st.Length > 1 ? 1 : 0];
-            dgv_thanks.DataSource = MailTable(r["サンクスメール"].ToString(), "クレジット", "全額ポイント支払", "楽天Edy", "楽天バンク", "ゆうちょ", "銀行", "代金引換", "前払");
-            dgv_ng.DataSource = MailTable(r["NGメール"].ToString(), "オーソリNG", "方法変更");
+            C_SetTable.Fill(dgv_thanks, MailTable(r["サンクスメール"].ToString(), "クレジット", "全額ポイント支払", "楽天Edy", "楽天バンク", "ゆうちょ", "銀行", "代金引換", "前払"));
+            C_SetTable.Fill(dgv_ng, MailTable(r["NGメール"].ToString(), "オーソリNG", "方法変更"));
             tB_waitPay.Text = r["入金待ち支払方法"].ToString();
             tB_list.Text = r["出力ListStatus"].ToString();
             tB_fix.Text = r["修正先Status"].ToString();

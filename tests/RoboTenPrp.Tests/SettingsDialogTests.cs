@@ -21,9 +21,14 @@ namespace RoboTenPrp.Tests
             return (T)Ui.All(f).First(c => c.Name == name);
         }
 
-        static DataTable Grid(Form f, string name)
+        static DataGridView Grid(Form f, string name)
         {
-            return (DataTable)C<DataGridView>(f, name).DataSource;
+            return C<DataGridView>(f, name);
+        }
+
+        static DataGridViewRow Row(Form f, string grid, string first)
+        {
+            return Grid(f, grid).Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == first);
         }
 
         // Runs open (which shows the dialog T) and fills the dialog once, outside the timer tick so that
@@ -46,6 +51,21 @@ namespace RoboTenPrp.Tests
             finally { if (err != null) { ui.Dispose(); throw new Exception("fill failed", err); } }
             Application.DoEvents();
             return ui;
+        }
+
+        // Types each value into the grid's empty last row as a user does: the cell put into edit, the
+        // editing control's text set, the edit ended, then on to the next new row.
+        static void Type(DataGridView g, string col, params string[] values)
+        {
+            foreach (string v in values)
+            {
+                g.CurrentCell = g.Rows[g.Rows.Count - 1].Cells[col];
+                g.BeginEdit(true);
+                g.EditingControl.Text = v;
+                g.EndEdit();
+                Application.DoEvents();
+            }
+            g.CurrentCell = g.Rows[g.Rows.Count - 1].Cells[col];
         }
 
         static F_Main Main()
@@ -92,12 +112,11 @@ namespace RoboTenPrp.Tests
             F_Main main = Main();
             using (Dialog<F_SetBlackList>(() => Menu(main, "BlackListSetToolStripMenuItem"), f =>
             {
-                Grid(f, "dgv_black").Rows.Add("山田");
-                Grid(f, "dgv_black").Rows.Add(" ");
+                Type(Grid(f, "dgv_black"), "名前", "山田", " ", "佐藤", "鈴木");
                 Ui.Press(f, "保存");
             })) { }
             Assert.Equal(System.Drawing.Color.Crimson, Get<DataGridView>(main, "dgvMain").Rows[0].DefaultCellStyle.BackColor);
-            Assert.Equal(1, new SQLiteWordCommon().ExecuteDataTable("select * from ブラックリストT").Rows.Count);
+            Assert.Equal(new[] { "山田", "佐藤", "鈴木" }, new SQLiteWordCommon().ExecuteDataTable("select 名前 from ブラックリストT order by ID").Rows.Cast<DataRow>().Select(r => r[0]));
             Close(main);
         }
 
@@ -129,9 +148,9 @@ namespace RoboTenPrp.Tests
                 Grid(f, "dgv_status").Rows.Add("7", "入荷待ち");
                 C<TextBox>(f, "tB_newName").Text = "注文確認";
                 C<TextBox>(f, "tB_newId").Text = "100";
-                DataRow credit = Grid(f, "dgv_thanks").Select("支払方法='クレジット'")[0];
-                credit[1] = "11"; credit[2] = "12";
-                Grid(f, "dgv_ng").Select("支払方法='オーソリNG'")[0][1] = "21";   // mobile empty: not saved
+                DataGridViewRow credit = Row(f, "dgv_thanks", "クレジット");
+                credit.Cells[1].Value = "11"; credit.Cells[2].Value = "12";
+                Row(f, "dgv_ng", "オーソリNG").Cells[1].Value = "21";   // mobile empty: not saved
                 Ui.Press(f, "保存");
             })) { }
             Close(main);
