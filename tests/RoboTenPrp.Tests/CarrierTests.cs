@@ -3,10 +3,10 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
+using static RoboTenPrp.Tests.TestMain;
 
 namespace RoboTenPrp.Tests
 {
@@ -237,21 +237,18 @@ namespace RoboTenPrp.Tests
         public void SalesListFromTheMainWindowHoldsTheOrdersLines()
         {
             TwoOrders("ヤマト運輸");
-            new SQLiteRoboCommon().ExecuteNonQuery("update 個別_fileT set robo_bk書込みパス='" + TestEnv.Dir() + "'");
             string master = Csv(TestEnv.Dir(), "master.csv", "商品コード,内部コード\nA-1,IN-001\n");   // 商品マスター for the code conversion
             string html = null;
-            F_Main main = new F_Main();
+            F_Main main = Open();
             using (new Ui(f =>
             {
                 if (!(f is F_ShipList)) return Ui.Default(master)(f);
-                html = (string)typeof(F_ShipList).GetMethod("make_html2", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                html = (string)Call(f, "make_html2");
                 f.Close();
                 return true;
             }))
             {
-                main.Show();
-                Application.DoEvents();
-                ((ToolStripMenuItem)typeof(F_Main).GetField("売上リストコード変換ToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).PerformClick();
+                Click(main, "売上リストコード変換ToolStripMenuItem");
                 main.Close();
             }
             html = WebUtility.HtmlDecode(html);

@@ -2,41 +2,16 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
+using static RoboTenPrp.Tests.TestMain;
 
 namespace RoboTenPrp.Tests
 {
     public class EditMailTests
     {
-        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-        static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
-
-        static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
-
         static Control Ctl(Form f, string name) { return Ui.All(f).First(c => c.Name == name); }
-
-        // A click on a main-window control: menu item, link label or picture box.
-        static void Click(F_Main f, string name)
-        {
-            object c = Get<object>(f, name);
-            if (c is ToolStripItem) ((ToolStripItem)c).PerformClick();
-            else if (c is LinkLabel) Call(c, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(((LinkLabel)c).Links[0]));
-            else Call(c, "OnClick", EventArgs.Empty);
-            Application.DoEvents();
-        }
-
-        static F_Main Open()
-        {
-            new SQLiteRoboCommon().ExecuteNonQuery("update 個別_fileT set robo_bk書込みパス='" + TestEnv.Dir() + "'");
-            F_Main f = new F_Main();
-            f.Show();
-            Application.DoEvents();
-            return f;
-        }
 
         static void AddOrder(int id, int seq, string no, string name, string shop, string cols = "", string vals = "")
         {

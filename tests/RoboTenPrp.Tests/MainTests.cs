@@ -6,34 +6,12 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static RoboTenPrp.Tests.TestMain;
 
 namespace RoboTenPrp.Tests
 {
     public class MainTests
     {
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Click(F_Main f, string name)
-        {
-            object c = Get<object>(f, name);
-            if (c is ToolStripItem) ((ToolStripItem)c).PerformClick();
-            else ((Button)c).PerformClick();
-            Application.DoEvents();
-        }
-
-        // The start behind the licence: data files, then the main window (backups go to bk).
-        static F_Main Open(string bk)
-        {
-            new SQLiteRoboCommon().ExecuteNonQuery("update 個別_fileT set robo_bk書込みパス='" + bk + "'");
-            F_Main f = new F_Main();
-            f.Show();
-            Application.DoEvents();
-            return f;
-        }
-
         static void AddOrder(int id, string no, string name, string status, string bought)
         {
             new SQLiteOrderCommon().ExecuteNonQuery("insert into 受注T(ID,受注連番,分送番号,受注番号,注文者氏名,商品名,商品コード,個数,単価,ロボ店長ステータス,購入日時,分類) values(" +

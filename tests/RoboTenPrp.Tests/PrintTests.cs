@@ -4,11 +4,11 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static RoboTenPrp.Tests.TestMain;
 
 namespace RoboTenPrp.Tests
 {
@@ -18,14 +18,9 @@ namespace RoboTenPrp.Tests
     /// </summary>
     public class PrintTests
     {
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         static void Call(F_Main f, string handler)
         {
-            typeof(F_Main).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+            TestMain.Call(f, handler, null, null);
             Application.DoEvents();
         }
 
@@ -42,7 +37,6 @@ namespace RoboTenPrp.Tests
             TestEnv.Fresh();
             new SQLiteConfigCommon().ExecuteNonQuery("update 共通T set 会社名='テスト商会',郵便番号='1000001',住所='東京都千代田区1-1',電話番号='03-0000-0000',楽天店舗名='楽天テスト店'," +
                 "楽天URL='http://r.example',楽天メールアドレス='r@example.jp',サイト店舗名='自社テスト店',銀行口座='テスト銀行 普通1234567',品書き='雑貨代',印刷OP1='3'");
-            new SQLiteRoboCommon().ExecuteNonQuery("update 個別_fileT set robo_bk書込みパス='" + TestEnv.Dir() + "'");
             AddLine(1, 1, "A-1", "楽天市場", "山田太郎", "品A", 1000, 1, 3300);
             AddLine(1, 2, "A-1", "楽天市場", "山田太郎", "品B", 900, 2, 3300);
             AddLine(2, 1, "B-2", "自サイトショップ", "佐藤次郎", "品C", 5000, 1, 5500);
@@ -97,10 +91,8 @@ namespace RoboTenPrp.Tests
             };
             Tuple<int, int, string> printed;
             using (new Ui(handler))
-            using (F_Main f = new F_Main())
+            using (F_Main f = Open())
             {
-                f.Show();
-                Application.DoEvents();
                 Get<DataGridView>(f, "dgvMain").ClearSelection();   // nothing selected: all shown orders
                 printed = Printed(() => Call(f, "PBPrint_Click"));
                 f.Close();
@@ -121,10 +113,8 @@ namespace RoboTenPrp.Tests
             Setup();
             Tuple<int, int, string> invoices, receipts, labels;
             using (new Ui(Ui.Default()))
-            using (F_Main f = new F_Main())
+            using (F_Main f = Open())
             {
-                f.Show();
-                Application.DoEvents();
                 DataGridView dgv = Get<DataGridView>(f, "dgvMain");
                 dgv.ClearSelection();
                 foreach (DataGridViewRow r in dgv.Rows)
@@ -157,10 +147,8 @@ namespace RoboTenPrp.Tests
             new SQLiteOrderCommon().ExecuteNonQuery("update 受注T set 入金日='2024/01/06' where ID=3");
             Tuple<int, int, string> printed;
             using (new Ui(Ui.Default()))
-            using (F_Main f = new F_Main())
+            using (F_Main f = Open())
             {
-                f.Show();
-                Application.DoEvents();
                 printed = Printed(() => Call(f, "link_payList_LinkClicked"));
                 f.Close();
             }

@@ -1,29 +1,21 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using CommonSettings;
 using Xunit;
+using static RoboTenPrp.Tests.TestMain;
 
 namespace RoboTenPrp.Tests
 {
     /// <summary>The main settings screen F_SetConfig (issue 7): what its 保存 writes is what the program reads.</summary>
     public class SetConfigTests
     {
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         [Fact]
         public void SavedSettingsAreReadBackByTheMainWindowAndCarriers()
         {
             TestEnv.Fresh();
-            new SQLiteRoboCommon().ExecuteNonQuery("update 個別_fileT set robo_bk書込みパス='" + TestEnv.Dir() + "'");
-            F_Main main = new F_Main();
-            main.Show();
-            Application.DoEvents();
+            F_Main main = Open();
             bool done = false;
             using (new Ui(f =>
             {

@@ -2,20 +2,15 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static RoboTenPrp.Tests.TestMain;
 
 namespace RoboTenPrp.Tests
 {
     /// <summary>The settings dialogs of issue 6, each through its 保存 and what the program reads back.</summary>
     public class SettingsDialogTests
     {
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         static T C<T>(Form f, string name) where T : Control
         {
             return (T)Ui.All(f).First(c => c.Name == name);
@@ -68,20 +63,6 @@ namespace RoboTenPrp.Tests
             g.CurrentCell = g.Rows[g.Rows.Count - 1].Cells[col];
         }
 
-        static F_Main Main()
-        {
-            new SQLiteRoboCommon().ExecuteNonQuery("update 個別_fileT set robo_bk書込みパス='" + TestEnv.Dir() + "'");
-            F_Main f = new F_Main();
-            f.Show();
-            Application.DoEvents();
-            return f;
-        }
-
-        static void Menu(F_Main f, string item)
-        {
-            Get<ToolStripItem>(f, item).PerformClick();
-        }
-
         static void Close(F_Main f)
         {
             using (new Ui(Ui.Default())) f.Close();
@@ -91,8 +72,8 @@ namespace RoboTenPrp.Tests
         public void ItemNameRulesChangeTheConvertedNameOnceSaved()
         {
             TestEnv.Fresh();
-            F_Main main = Main();
-            using (Dialog<F_SetItemName>(() => Menu(main, "ItemNameSetToolStripMenuItem"), f =>
+            F_Main main = Open();
+            using (Dialog<F_SetItemName>(() => Click(main, "ItemNameSetToolStripMenuItem"), f =>
             {
                 Grid(f, "dgv_repl").Rows.Add("訳あり", "B品", true);
                 Grid(f, "dgv_repl").Rows.Add("5kg", "5キロ");        // 先頭 left empty
@@ -109,8 +90,8 @@ namespace RoboTenPrp.Tests
         {
             TestEnv.Fresh();
             new SQLiteOrderCommon().ExecuteNonQuery("insert into 受注T(ID,受注連番,分送番号,受注番号,注文者氏名,ロボ店長ステータス,購入日時,分類) values(1,1,'1','A-1','山田','新規','2024/01/05 10:00:00','自サイトショップ')");
-            F_Main main = Main();
-            using (Dialog<F_SetBlackList>(() => Menu(main, "BlackListSetToolStripMenuItem"), f =>
+            F_Main main = Open();
+            using (Dialog<F_SetBlackList>(() => Click(main, "BlackListSetToolStripMenuItem"), f =>
             {
                 Type(Grid(f, "dgv_black"), "名前", "山田", " ", "佐藤", "鈴木");
                 Ui.Press(f, "保存");
@@ -124,8 +105,8 @@ namespace RoboTenPrp.Tests
         public void MainLineSetsTheMainGridColumns()
         {
             TestEnv.Fresh();
-            F_Main main = Main();
-            using (Dialog<F_SetConfig_etc>(() => Menu(main, "その他の設定ToolStripMenuItem"), f =>
+            F_Main main = Open();
+            using (Dialog<F_SetConfig_etc>(() => Click(main, "その他の設定ToolStripMenuItem"), f =>
             {
                 C<TextBox>(f, "tB_main").Text = "注文者氏名:90::受注番号:150";
                 C<CheckBox>(f, "checkB_check").Checked = true;
@@ -142,8 +123,8 @@ namespace RoboTenPrp.Tests
         public void RakutenSettingsAreWhatTheNewOrderScreenUses()
         {
             TestEnv.Fresh();
-            F_Main main = Main();
-            using (Dialog<F_SetRakuten>(() => Menu(main, "RMS_ThanksMailToolStripMenuItem"), f =>
+            F_Main main = Open();
+            using (Dialog<F_SetRakuten>(() => Click(main, "RMS_ThanksMailToolStripMenuItem"), f =>
             {
                 Grid(f, "dgv_status").Rows.Add("7", "入荷待ち");
                 C<TextBox>(f, "tB_newName").Text = "注文確認";
@@ -162,9 +143,8 @@ namespace RoboTenPrp.Tests
                 Assert.Empty(ui.Messages);
                 Assert.Equal("注文確認", Get<string>(f, "readSTATUS"));
                 Assert.EndsWith("status_id=100", Get<string>(f, "new_url"));
-                MethodInfo mailNum = typeof(F_RakutenNewOrder).GetMethod("Mail_Num", BindingFlags.NonPublic | BindingFlags.Instance);
-                Assert.Equal("12", mailNum.Invoke(f, new object[] { 0, "クレジット", 1 }));
-                Assert.Equal("", mailNum.Invoke(f, new object[] { 1, "オーソリNG", 0 }));
+                Assert.Equal("12", Call(f, "Mail_Num", 0, "クレジット", 1));
+                Assert.Equal("", Call(f, "Mail_Num", 1, "オーソリNG", 0));
             }
         }
 
@@ -198,9 +178,9 @@ namespace RoboTenPrp.Tests
             using (Smtp smtp = new Smtp())
             {
                 port = smtp.Port;
-                F_Main main = Main();
+                F_Main main = Open();
                 Ui ui;
-                using (ui = Dialog<F_SetMail>(() => Menu(main, "MailSetToolStripMenuItem"), f =>
+                using (ui = Dialog<F_SetMail>(() => Click(main, "MailSetToolStripMenuItem"), f =>
                 {
                     C<CheckBox>(f, "checkB_E").Checked = true;
                     C<TextBox>(f, "tB_host").Text = "127.0.0.1";

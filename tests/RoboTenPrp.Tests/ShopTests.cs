@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
+using static RoboTenPrp.Tests.TestMain;
 
 namespace RoboTenPrp.Tests
 {
@@ -323,15 +324,12 @@ namespace RoboTenPrp.Tests
                 Save(dir, "rms.csv", Csv(RmsCols, "受注番号=101|注文日=2024-06-01|注文時間=09:00:00|レコードナンバー=1", "受注番号=101|注文日=2024-06-01|注文時間=09:00:00|レコードナンバー=2",
                     "受注番号=102|注文日=2024-06-02|注文時間=09:00:00|レコードナンバー=3")),
                 Save(dir, "pay.csv", Csv(PayCols, "注文番号=201|注文日時=2024-06-03 10:00:00|送付先ID=4", "注文番号=202|注文日時=2024-06-04 10:00:00|送付先ID=5")) });
-            new SQLiteRoboCommon().ExecuteNonQuery("update 個別_fileT set robo_bk書込みパス='" + dir + "'");
             using (new Ui(f => Ui.MessageText(f) != null ? Ui.Press(f, "Yes") || Ui.Press(f, "OK")
                              : files.Count > 0 && Ui.ChooseFile(f, files.Peek()) && files.Dequeue() != null))
-            using (F_Main f = new F_Main())
+            using (F_Main f = Open(dir))
             {
-                f.Show();
-                Application.DoEvents();
-                foreach (string item in new[] { "楽天CSV読込ToolStripMenuItem1", "楽天ペイ用CSV読込ToolStripMenuItem" })
-                    ((ToolStripItem)typeof(F_Main).GetField(item, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f)).PerformClick();
+                Click(f, "楽天CSV読込ToolStripMenuItem1");
+                Click(f, "楽天ペイ用CSV読込ToolStripMenuItem");
                 f.Close();
             }
             DataTable dt = new SQLiteOrderCommon().ExecuteDataTable("select 受注番号,ID from 受注T order by 受注番号,受注連番");

@@ -114,6 +114,36 @@ namespace RoboTenPrp.Tests
         }
     }
 
+    /// <summary>The main window as the start opens it, and the reflection the tests reach its parts with.</summary>
+    internal static class TestMain
+    {
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        public static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
+
+        public static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
+
+        /// <summary>Shows the main window, its backups on exit going to bk (a scratch folder if none).</summary>
+        public static F_Main Open(string bk = null)
+        {
+            new SQLiteRoboCommon().ExecuteNonQuery("update 個別_fileT set robo_bk書込みパス='" + (bk ?? TestEnv.Dir()) + "'");
+            F_Main f = new F_Main();
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        /// <summary>A click on a main-window control: menu item, link label, button or picture box.</summary>
+        public static void Click(F_Main f, string name)
+        {
+            object c = Get<object>(f, name);
+            if (c is ToolStripItem) ((ToolStripItem)c).PerformClick();
+            else if (c is LinkLabel) Call(c, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(((LinkLabel)c).Links[0]));
+            else Call(c, "OnClick", EventArgs.Empty);
+            Application.DoEvents();
+        }
+    }
+
     // A local SMTP server (Debian's python3-aiosmtpd) that writes each message it takes to a
     // file and refuses recipients starting with "ng".
     internal sealed class Smtp : IDisposable
