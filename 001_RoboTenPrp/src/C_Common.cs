@@ -62,7 +62,7 @@ namespace RoboTenPrp
                 }
                 else
                 {
-                    return text1.Substring(text1.Length - ansu); ;
+                    return text1.Substring(ansu); ;
                 }
             }
         }
@@ -90,7 +90,7 @@ namespace RoboTenPrp
                     string tmp = ss.Substring(0, 7);
                     ss = ss.Remove(0, 7);
                     string tmp2 = ss.Substring(0, 1);
-                    while (System.Text.Encoding.GetEncoding("Shift_JIS").GetByteCount(tmp + tmp2) < num)
+                    while (System.Text.Encoding.GetEncoding("Shift_JIS").GetByteCount(tmp + tmp2) <= num)
                     {
                         tmp = tmp + tmp2;
                         ss = ss.Remove(0, 1);
