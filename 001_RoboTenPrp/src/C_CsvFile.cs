@@ -436,8 +436,9 @@ namespace RoboTenPrp
 
             if (csvPath == "") { return false; }
 
+            StreamWriter sw = null;
             try{
-                StreamWriter sw = new StreamWriter(csvPath, false, Encoding.GetEncoding("SHIFT-JIS"));
+                sw = new StreamWriter(csvPath, false, Encoding.GetEncoding("SHIFT-JIS"));
 
                 string csv = null;
 
@@ -478,6 +479,7 @@ namespace RoboTenPrp
                 return true;           
             }
             catch (Exception ex){
+                if (sw != null) sw.Dispose();
                 MessageBox.Show("データを保存できませんでした。\n" + ex.Message, "データ保存エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
@@ -824,9 +826,10 @@ namespace RoboTenPrp
 
             if (csvPath == "") { return false; }
 
+            StreamWriter sw = null;
             try
             {
-                StreamWriter sw = new StreamWriter(csvPath, false, Encoding.GetEncoding("SHIFT-JIS"));
+                sw = new StreamWriter(csvPath, false, Encoding.GetEncoding("SHIFT-JIS"));
 
                 string csv = null;
                 string Kaisya = "";
@@ -880,6 +883,7 @@ namespace RoboTenPrp
             }
             catch (Exception ex)
             {
+                if (sw != null) sw.Dispose();
                 MessageBox.Show("データを保存できませんでした。\n" + ex.Message, "データ保存エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
@@ -1086,7 +1090,7 @@ namespace RoboTenPrp
                         }
                         else {                                                                          //先頭2桁の後に「時-」を挿入する
                             tmp = _dtcsv.Rows[i]["お届け時間帯"].ToString();
-                            row["お届け時間帯"] = tmp.Insert(2, "時-") + "時";
+                            row["お届け時間帯"] = tmp.Length >= 2 ? tmp.Insert(2, "時-") + "時" : tmp;
                         }
                         break;
                 }
@@ -1153,9 +1157,10 @@ namespace RoboTenPrp
 
             if (csvPath == "") { return false; }
 
+            StreamWriter sw = null;
             try
             {
-                StreamWriter sw = new StreamWriter(csvPath, false, Encoding.GetEncoding("SHIFT-JIS"));
+                sw = new StreamWriter(csvPath, false, Encoding.GetEncoding("SHIFT-JIS"));
 
                 string csv = null;
                 string Kaisya = "";
@@ -1197,6 +1202,7 @@ namespace RoboTenPrp
             }
             catch (Exception ex)
             {
+                if (sw != null) sw.Dispose();
                 MessageBox.Show("データを保存できませんでした。\n" + ex.Message, "ギフトモール配送データ保存エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
@@ -1354,6 +1360,8 @@ namespace RoboTenPrp
             parser.Delimiters = new string[] { "," };
             DataTable table = new DataTable();
             int i = 0;
+            try
+            {
             while (!parser.EndOfData)
             {
                 string[] fields = parser.ReadFields();
@@ -1370,7 +1378,11 @@ namespace RoboTenPrp
                 }
                 i++;
             }
-            parser.Close();
+            }
+            finally
+            {
+                parser.Close();
+            }
             return table;
         }
 
