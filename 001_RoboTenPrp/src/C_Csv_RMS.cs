@@ -582,6 +582,11 @@ namespace RoboTenPrp
         }
         #endregion
 
+        private static string CsvEsc(string s)
+        {
+            return s.Replace("\"", "\"\"");
+        }
+
         public bool RMSCsvWrite(DataGridView dGridV)
         {
             if (dGridV.Rows .Count ==0)
@@ -596,12 +601,13 @@ namespace RoboTenPrp
             strFn = clsCsv.Write(2);
             if (strFn == "") return false;
 
+            System.IO.StreamWriter _swMsg = null;
             try
             {
                 C_Csv_RMS b_Csv = new C_Csv_RMS();
 
                 //FileStreamオブジェクトを作成する
-                System.IO.StreamWriter _swMsg = new System.IO.StreamWriter(strFn, false, System.Text.Encoding.GetEncoding("SHIFT-JIS"));
+                _swMsg = new System.IO.StreamWriter(strFn, false, System.Text.Encoding.GetEncoding("SHIFT-JIS"));
 
                 string strbuf = null;
                 strbuf = "受注番号,レコードナンバー,受注ステータス,配送日,送付先送料,送付先代引料,配送会社,お荷物伝票番号,ラッピング料金(包装紙),ラッピングタイトル(包装紙),ラッピング名(包装紙),単価,個数,項目・選択肢\r\n";
@@ -612,21 +618,21 @@ namespace RoboTenPrp
                 for (int intLoop = 0; intLoop < dGridV .Rows .Count  ; intLoop++)
                 {
                     strMsg = "\"";
-                    strMsg = strMsg + dGridV["受注番号", intLoop].Value.ToString() + "\",";
-                    strMsg = strMsg + "\"" + dGridV["レコードナンバー", intLoop].Value.ToString() + "\",";
-                    strMsg = strMsg + "\"" + dGridV["Rステータス", intLoop].Value.ToString() + "\",";
+                    strMsg = strMsg + CsvEsc(dGridV["受注番号", intLoop].Value.ToString()) + "\",";
+                    strMsg = strMsg + "\"" + CsvEsc(dGridV["レコードナンバー", intLoop].Value.ToString()) + "\",";
+                    strMsg = strMsg + "\"" + CsvEsc(dGridV["Rステータス", intLoop].Value.ToString()) + "\",";
                     strMsg = strMsg + "\"" + dGridV["発送日", intLoop].Value.ToString().Replace("/","-") + "\",";
                     strMsg = strMsg + "\"" + dGridV["送料", intLoop].Value.ToString() + "\",";
                     strMsg = strMsg + "\"" + dGridV["代引き手数料", intLoop].Value.ToString() + "\",";
                     strbuf = dGridV["配送方法", intLoop].Value.ToString();
                     strMsg = strMsg + "\"" + b_Csv.Delivery_Id(strbuf) + "\",";
-                    strMsg = strMsg + "\"" + dGridV["配送番号", intLoop].Value.ToString() + "\",";
+                    strMsg = strMsg + "\"" + CsvEsc(dGridV["配送番号", intLoop].Value.ToString()) + "\",";
                     strMsg = strMsg + "\"" + dGridV["ギフト包装料", intLoop].Value.ToString() + "\",";
                     if (dGridV["ギフト種類", intLoop].Value.ToString().Contains(":"))
                     {
-                        string[] strWork = dGridV ["ギフト種類", intLoop].Value.ToString().Split(':');
-                        strMsg = strMsg + "\"" + strWork[0] + "\",";
-                        strMsg = strMsg + "\"" + strWork[1] + "\",";
+                        string[] strWork = dGridV ["ギフト種類", intLoop].Value.ToString().Split(new char[] { ':' }, 2);
+                        strMsg = strMsg + "\"" + CsvEsc(strWork[0]) + "\",";
+                        strMsg = strMsg + "\"" + CsvEsc(strWork[1]) + "\",";
                     }
                     else
                     {
@@ -634,7 +640,7 @@ namespace RoboTenPrp
                     }
                     strMsg = strMsg + "\"" + dGridV["単価", intLoop].Value.ToString() + "\",";
                     strMsg = strMsg + "\"" + dGridV["個数", intLoop].Value.ToString() + "\",";
-                    strMsg = strMsg + "\"" + dGridV["商品詳細", intLoop].Value.ToString();
+                    strMsg = strMsg + "\"" + CsvEsc(dGridV["商品詳細", intLoop].Value.ToString());
                     strMsg = strMsg + "\"\n";
 
                     _swMsg.Write(strMsg);
@@ -652,6 +658,7 @@ namespace RoboTenPrp
             }
             catch (Exception ex)
             {
+                if (_swMsg != null) _swMsg.Dispose();
                 System.Windows.Forms.MessageBox.Show("データを保存できませんでした。\n" + ex.Message, "データ保存エラー",
                                                       System.Windows.Forms.MessageBoxButtons.OK,
                                                       System.Windows.Forms.MessageBoxIcon.Error);
