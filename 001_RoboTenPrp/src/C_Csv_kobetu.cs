@@ -19,6 +19,7 @@ namespace RoboTenPrp
         /// <returns></returns>
         public bool CsvWrite_dalvitec(string fp, DataGridView dv, string[] kaisya)
         {
+            System.IO.StreamWriter sr = null;
 
             try
             {
@@ -35,7 +36,7 @@ namespace RoboTenPrp
                 //CSVファイルに書き込むときに使うEncoding
                 System.Text.Encoding enc = System.Text.Encoding.GetEncoding("SHIFT-JIS");
                 //書き込むファイルを開く（ファイルが存在しないときは、新規作成される）
-                System.IO.StreamWriter sr = new System.IO.StreamWriter(fp, false, enc);
+                sr = new System.IO.StreamWriter(fp, false, enc);
                 //レコードを書き込む
                 string stBuffer = null;
 
@@ -215,6 +216,10 @@ namespace RoboTenPrp
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
+            finally
+            {
+                if (sr != null) sr.Dispose();
+            }
         }
         private string[] Common1(DataGridView _dv, int _r)
         {
@@ -235,7 +240,7 @@ namespace RoboTenPrp
             stBuffer_w += "\"\",";  //納期
             //顧客郵便番号
             day = _dv.Rows[_r].Cells["郵便番号"].Value.ToString();
-            if (!day.Contains("-"))
+            if (!day.Contains("-") && day.Length > 3)
             {
                 day = day.Insert(3, "-");
             }
@@ -253,7 +258,7 @@ namespace RoboTenPrp
             stBuffer_w = stBuffer_w + "\"" + day + "\",";
             //納品先郵便番号
             day = _dv.Rows[_r].Cells["送付先郵便番号"].Value.ToString();
-            if (!day.Contains("-"))
+            if (!day.Contains("-") && day.Length > 3)
             {
                 day = day.Insert(3, "-");
             }
@@ -421,12 +426,13 @@ namespace RoboTenPrp
         /// <returns></returns>
         public bool CsvWrite_Postage(string fp, DataRow[] row)
         {
+            System.IO.StreamWriter sr = null;
             try
             {
                 //CSVファイルに書き込むときに使うEncoding
                 System.Text.Encoding enc = System.Text.Encoding.GetEncoding("SHIFT-JIS");
                 //書き込むファイルを開く（ファイルが存在しないときは、新規作成される）
-                System.IO.StreamWriter sr = new System.IO.StreamWriter(fp, false, enc);
+                sr = new System.IO.StreamWriter(fp, false, enc);
                 //レコードを書き込む
                 string stBuffer = null;
                 //1行目
@@ -441,7 +447,7 @@ namespace RoboTenPrp
                     stBuffer_w = stBuffer_w + "\"" + row[r]["配送方法"].ToString() + "\",";
                     stBuffer_w = stBuffer_w + "\"" + row[r]["発送日"].ToString() + "\",";
                     stBuffer_w = stBuffer_w + "\"" + row[r]["配送番号"].ToString() + "\",";
-                    stBuffer_w = stBuffer_w + "\"" + row[r]["送付先住所"].ToString().Substring(0,5) + "\",";
+                    stBuffer_w = stBuffer_w + "\"" + row[r]["送付先住所"].ToString().Substring(0, Math.Min(5, row[r]["送付先住所"].ToString().Length)) + "\",";
                     stBuffer_w = stBuffer_w + "\"" + row[r]["送付先氏名"].ToString() + "\",";
                     stBuffer_w = stBuffer_w + "\"" + row[r]["送料"].ToString() + "\",";
                     stBuffer_w += "\"\",";
@@ -463,6 +469,10 @@ namespace RoboTenPrp
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
+            finally
+            {
+                if (sr != null) sr.Dispose();
+            }
         }
         //文字列がバイト超える場合は切る
         private string Mix_Check(string ss, int num, int f)
@@ -478,7 +488,7 @@ namespace RoboTenPrp
             int len = int.Parse(Math.Ceiling(d).ToString());
 
             if (f == 0)
-                return ss.Substring(0, len);
+                return ss.Substring(len);
             else
                 return ss.Substring(0, ss.Length - len);
         }
@@ -533,7 +543,7 @@ namespace RoboTenPrp
             if (_dir != "")
             {
                 //パスのあるとき
-                if (System.IO.Directory.Exists(Path.GetDirectoryName(_dir)))
+                if (System.IO.Directory.Exists(_dir))
                 {
                     return _dir;
                 }
