@@ -220,10 +220,12 @@ namespace RoboTenPrp
         /// </summary>
         public SQLiteDataReader ExecuteReader(string sql, List<SQLiteParameter> paramlist = null)
         {
+            SQLiteConnection conn = null;
+            SQLiteCommand cmd = null;
             try
             {
-                SQLiteConnection conn = new SQLiteConnection(connectionstring);
-                SQLiteCommand cmd = new SQLiteCommand(sql, conn);
+                conn = new SQLiteConnection(connectionstring);
+                cmd = new SQLiteCommand(sql, conn);
                 if (paramlist != null)
                 {
                     foreach (SQLiteParameter p in paramlist)
@@ -234,6 +236,8 @@ namespace RoboTenPrp
             }
             catch
             {
+                if (cmd != null) cmd.Dispose();
+                if (conn != null) conn.Dispose();
                 return null;
             }
         }
