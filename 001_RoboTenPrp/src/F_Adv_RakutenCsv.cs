@@ -40,9 +40,10 @@ namespace RoboTenPrp
 
             if (path == "") return;
 
+            StreamWriter sw = null;
             try
             {
-                StreamWriter sw = new StreamWriter(path, false,
+                sw = new StreamWriter(path, false,
                     System.Text.Encoding.GetEncoding("SHIFT-JIS"));
 
                 string strRec = null;
@@ -81,6 +82,14 @@ namespace RoboTenPrp
             catch (Exception err)
             {
                 MessageBox.Show("データを保存できませんでした。\r\n" + err.Message, "データ保存エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (sw != null)
+                {
+                    try { sw.Dispose(); }
+                    catch (IOException) { }
+                }
             }
 
         }
