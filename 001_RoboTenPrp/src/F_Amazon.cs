@@ -70,6 +70,10 @@ namespace RoboTenPrp
                             DocCompCondition = 100;
                             ButtonEnabled();                            
                         }
+                        else
+                        {
+                            ButtonEnabled();
+                        }
                         break;
                     case 100:
                         break;
@@ -79,6 +83,7 @@ namespace RoboTenPrp
             catch (Exception)
             {
                 MessageBox.Show("ページの読み込みに失敗しました。", "ページ読み込みエラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ButtonEnabled();
             }        
         }
 
@@ -255,7 +260,7 @@ namespace RoboTenPrp
                     int wkSouryouP;
 
                     //配列のみ定義
-                    string[] strOrder = new string[] { "", "", "" };
+                    string[] strOrder = new string[] { "", "", "", "0" };
 
                     //商品プロモーションID
                     wkPromotion = 0;
@@ -266,6 +271,7 @@ namespace RoboTenPrp
                         {
                             int.TryParse(dr_item["item-promotion-discount"].ToString(), out wkPromotion);
                             strOrder[0] = intOrderID.ToString();
+                            strOrder[3] = wkPromotion.ToString();
                             strOrder[1] = dr_item["item-promotion-id"].ToString();
                         }
                     }
@@ -570,6 +576,10 @@ namespace RoboTenPrp
                     wk += _souryou[i]; //送料
                     saikeisanSeikyu += _souryou[i]; //請求金額
                     saikeisanKei += _souryou[i]; //総合計
+                    int wkDiscount = 0;
+                    int.TryParse(aryWork[3], out wkDiscount);
+                    saikeisanSeikyu += wkDiscount; //商品値引き
+                    saikeisanKei += wkDiscount;
 
                     for (int j = 0; j < drOrder.Length; j++)
                     {
