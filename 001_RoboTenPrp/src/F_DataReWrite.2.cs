@@ -95,6 +95,7 @@ namespace RoboTenPrp
             }
             else
             {
+                this.ButtonEnabled(true);
                 MessageBox.Show("チェックしている楽天用データがありません。", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
 
@@ -162,7 +163,7 @@ namespace RoboTenPrp
                         this.Mous_MovePlus();
                         return;
                     }
-                    this.Output_data1();
+                    this.Output_dataAll(this.iRow.Length);
                 }
                 else
                 {
@@ -232,7 +233,7 @@ namespace RoboTenPrp
             string[] e;
                 if (r["ギフト種類"].ToString().Contains(":"))
                 {
-                    e = r["ギフト種類"].ToString().Split(':');
+                    e = r["ギフト種類"].ToString().Split(new char[] { ':' }, 2);
                     this.comB_包装タイトル.Text = e[0];
                     this.tB_包装名.Text = e[1];
                 }
@@ -481,9 +482,12 @@ namespace RoboTenPrp
                     if (nco > 0)
                     {
                         if (this.iRow[cc]["個数"].ToString() != this.tB_数量.Text
-                        ) this.CellColor1(this.iRow[cc]["ID"].ToString(), this.iRow[cc]["受注連番"].ToString(), "個数");
-                        this.iRow[cc]["個数"] = this.tB_数量.Text;
-                        this.update_flg |= 1;
+                        )
+                        {
+                            this.CellColor1(this.iRow[cc]["ID"].ToString(), this.iRow[cc]["受注連番"].ToString(), "個数");
+                            this.iRow[cc]["個数"] = this.tB_数量.Text;
+                            this.update_flg |= 1;
+                        }
                     }
 
                 }
@@ -710,7 +714,8 @@ namespace RoboTenPrp
             }
             else
             {
-                this.CellColor2(strRow[cc]["ID"].ToString(), strRow[cc]["受注連番"].ToString(), "ギフト種類");
+                if (strRow[cc]["ギフト種類"].ToString() != (this.comB_包装タイトル.Text != "" ? this.comB_包装タイトル.Text : this.tB_包装名.Text))
+                    this.CellColor2(strRow[cc]["ID"].ToString(), strRow[cc]["受注連番"].ToString(), "ギフト種類");
                 if (this.comB_包装タイトル.Text != "")
                 {
                     if (strRow[cc]["ギフト種類"].ToString() != this.comB_包装タイトル.Text) strRow[cc]["ギフト種類"] = this.comB_包装タイトル.Text;
