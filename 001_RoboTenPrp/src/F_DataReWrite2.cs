@@ -1117,7 +1117,7 @@ namespace RoboTenPrp
                 s_bikou = iRow[i]["備考"].ToString();
                 if (s_bikou.Contains("[配送日時指定"))
                 {
-                    s_bikou = s_bikou.Substring(s_bikou.LastIndexOf("[配送日時指定:]"));
+                    s_bikou = s_bikou.Substring(s_bikou.LastIndexOf("[配送日時指定"));
                     s_bikou = s_bikou.Replace(" ", "\r\n");
                     s_bikou = s_bikou.Replace("配送日　：", "");
                     s_bikou = s_bikou.Replace("配送時間：", "");
