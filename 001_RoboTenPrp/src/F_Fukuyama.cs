@@ -87,9 +87,9 @@ namespace RoboTenPrp
                 // whole export.
                 int2 = int.Parse(dr[i]["請求金額"].ToString());
                 // Orders with an amount due are left out when their payment text contains 代引
-                // anywhere, or 引換 after its first character. Such orders with 0 due are still
+                // or 引換 anywhere. Such orders with 0 due are still
                 // exported.
-                if ((ss.IndexOf("引換") > 0 || ss.IndexOf("代引") >= 0) && int2 > 0)
+                if ((ss.IndexOf("引換") >= 0 || ss.IndexOf("代引") >= 0) && int2 > 0)
                 {
                     continue;
                 }
@@ -336,7 +336,7 @@ namespace RoboTenPrp
                         for (int j = 0; j < dtFuku.Columns.Count; j++)
                         {
                             string strLine = "\"";
-                            strLine += dtFuku.Rows[i][j].ToString();
+                            strLine += dtFuku.Rows[i][j].ToString().Replace("\"", "\"\"");
 
                             if (j < dtFuku.Columns.Count - 1)
                                 strLine += "\",";
