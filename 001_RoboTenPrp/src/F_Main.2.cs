@@ -302,12 +302,12 @@ namespace RoboTenPrp
                     else
                     {
                         if (n_code == "")
-                            r["個数"] = dt_dmy.Compute("Sum(個数)", "購入日 = '" + r["購入日"].ToString() + "' AND 商品コード is NULL");
+                            r["個数"] = dt_dmy.Compute("Sum(個数)", "購入日 = '" + r["購入日"].ToString() + "' AND (商品コード is NULL OR 商品コード = '')");
                         else
-                            r["個数"] = dt_dmy.Compute("Sum(個数)", "購入日 = '" + r["購入日"].ToString() + "' AND 商品コード = '" + r["商品コード"].ToString() + "'");
+                            r["個数"] = dt_dmy.Compute("Sum(個数)", "購入日 = '" + r["購入日"].ToString() + "' AND 商品コード = '" + r["商品コード"].ToString().Replace("'", "''") + "'");
                     }
 
-                    dr_temp = dt_dmy.Select("商品コード = '" + n_code + "'");
+                    dr_temp = dt_dmy.Select("商品コード = '" + n_code.Replace("'", "''") + "'");
                     if (dr_temp.Length > 0)
                         r["商品名"] = dr_temp[0]["商品名"];
                 }
@@ -400,7 +400,7 @@ namespace RoboTenPrp
                                 else
                                     name_where = "";
 
-                                dr_temp = dt_h4.Select("商品コード='" + dr3["商品コード"].ToString() + "'" + name_where);
+                                dr_temp = dt_h4.Select("商品コード='" + dr3["商品コード"].ToString().Replace("'", "''") + "'" + name_where);
                                 if (dr_temp.Length > 0)
                                 {
                                     if (dr_temp[0]["商品名"].ToString() != "")
@@ -497,7 +497,7 @@ namespace RoboTenPrp
 
                         foreach (DataRow r3 in dt3.Rows)
                         {
-                            dr_temp = dt_h4.Select("商品コード='" + r3["商品コード"].ToString() + "'");
+                            dr_temp = dt_h4.Select("商品コード='" + r3["商品コード"].ToString().Replace("'", "''") + "'");
                             if (dr_temp.Length > 0)
                             {
                                 r3["商品コード"] = dr_temp[0][1].ToString();
@@ -648,7 +648,7 @@ namespace RoboTenPrp
                     if (dtExcept.Rows[0]["残す"].ToString() == "1")
                     {
                         // 先頭文字列以前を削除（先頭文字列を含む）、後尾文字列以後を削除（後尾文字列を含む）
-                        itemname = itemname.Substring(next_index + 1, itemname.Length - (next_index + 1));
+                        itemname = itemname.Substring(next_index + next_ms.Length, itemname.Length - (next_index + next_ms.Length));
                         last_index = itemname.LastIndexOf(last_ms);
                         itemname = itemname.Substring(0, last_index);
                     }
@@ -656,7 +656,7 @@ namespace RoboTenPrp
                     {
                         // 先頭文字列以後を削除（先頭文字列を含む）、後尾文字列以前を削除（後尾文字列を含む）
                         temp_s = itemname.Substring(0, next_index);
-                        itemname = temp_s + itemname.Substring(last_index + 1, itemname.Length - (last_index + 1));
+                        itemname = temp_s + itemname.Substring(last_index + last_ms.Length, itemname.Length - (last_index + last_ms.Length));
                     }
                 }
             }
@@ -671,7 +671,7 @@ namespace RoboTenPrp
             for (int i = 0; i < dgvMain.RowCount; i++)
             {
                 dgvMain.Rows[i].DefaultCellStyle.BackColor = Color.White;
-                dr = dtBlackList.Select("名前='" + dgvMain.Rows[i].Cells["注文者氏名"].Value.ToString() + "'");
+                dr = dtBlackList.Select("名前='" + dgvMain.Rows[i].Cells["注文者氏名"].Value.ToString().Replace("'", "''") + "'");
                 if (dr.Length > 0)
                 {
                     dgvMain.Rows[i].DefaultCellStyle.BackColor = Color.Crimson;

@@ -56,7 +56,7 @@ namespace RoboTenPrp.Tests
         public void OwnCsvExportedAndImportedGivesTheSameOrders()
         {
             TestEnv.Fresh();
-            AddOrder(1, "A-1", "山田", "新規", "2024/01/05 10:00:00");
+            AddOrder(1, "A-1", "O''Neil", "新規", "2024/01/05 10:00:00");
             AddOrder(2, "A-2", "佐藤, 花子", "新規", "2024/01/06 11:00:00");
             DataTable before = Orders();
             string bk = TestEnv.Dir(), csv = Path.Combine(TestEnv.Dir(), "out.csv");
