@@ -482,8 +482,11 @@ namespace RoboTenPrp
             dtOrder_all.RowDeleted += new DataRowChangeEventHandler(dtOrder_all_RowDeleted);
             Order_all_save = 0;
 
-            dtConfig2.Rows[0]["ID_No"] = 1;
-            C_Common.UpdateOrderId(1);
+            if (sqlOrder.ExecuteDataTable(@"select ID from 受注T").Rows.Count == 0)
+            {
+                dtConfig2.Rows[0]["ID_No"] = 1;
+                C_Common.UpdateOrderId(1);
+            }
         }
 
         #endregion
@@ -502,7 +505,7 @@ namespace RoboTenPrp
                     dtOrder_all = sqlOrder.ExecuteDataTable(@"select * from 受注T where ロボ店長ステータス<>'処理済'");
                     dtOrder_all.RowDeleted += new DataRowChangeEventHandler(dtOrder_all_RowDeleted);
                     Order_all_save = 0;
-                    treeView1_Dysp(treeView1.SelectedNode.Name);
+                    treeView1_Dysp(treeView1.SelectedNode != null ? treeView1.SelectedNode.Name : @"新規");
                 }
                 sr.Dispose();
                 sr = null;
@@ -591,6 +594,7 @@ namespace RoboTenPrp
         private void link_PayMail_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             bool sss = false;
+            bool mailed = false;
             if (dgvMain.Rows.Count > 0)
             {
                 ButtonEnabled(false);
@@ -602,6 +606,7 @@ namespace RoboTenPrp
                 {
                     sr = new F_RoboFlow();
                     sss = sr.r_mail(dr, @"入金確認メール", dtOrder_all);
+                    mailed = true;
                     sr.Dispose();
                     sr = null;
                     Order_all_save = 1;
@@ -610,7 +615,8 @@ namespace RoboTenPrp
                 if (dr.Length > 0)
                 {
                     sr = new F_RoboFlow();
-                    sss = sr.e_mail(dr, @"入金確認メール", dtOrder_all);
+                    bool sss2 = sr.e_mail(dr, @"入金確認メール", dtOrder_all);
+                    sss = mailed ? (sss && sss2) : sss2;
                     dr = dtOrder_all.Select("分類<>'楽天市場' and ロボ店長ステータス = '入金待' and 受注連番='1' and 入金日 IS NOT NULL");
                     sr.Dispose();
                     sr = null;
@@ -620,7 +626,7 @@ namespace RoboTenPrp
                 if (sss) MessageBox.Show("処理終了", "終了", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 else MessageBox.Show("該当データがないか、正しくメールが送られなかった可能性があります。", "エラー終了", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
-                treeView1_Dysp(treeView1.SelectedNode.Name);
+                treeView1_Dysp(treeView1.SelectedNode != null ? treeView1.SelectedNode.Name : @"新規");
 
                 ButtonEnabled(true);
             }

@@ -137,6 +137,7 @@ namespace RoboTenPrp.Tests
             AddOrder(1, "A-1", "山田", "処理済", DateTime.Today.AddMonths(-8).ToString("yyyy/MM/dd HH:mm:ss"));
             AddOrder(2, "A-2", "佐藤", "処理済", DateTime.Today.AddMonths(-2).ToString("yyyy/MM/dd HH:mm:ss"));
             AddOrder(3, "A-3", "鈴木", "新規", DateTime.Today.AddMonths(-9).ToString("yyyy/MM/dd HH:mm:ss"));
+            new SQLiteConfigCommon().ExecuteNonQuery("update 共通T set ID_No=4");
             using (new Ui(Ui.Default()))
             using (F_Main f = Open(TestEnv.Dir()))
             {
@@ -144,6 +145,7 @@ namespace RoboTenPrp.Tests
                 f.Close();
             }
             Assert.Equal(new[] { "2", "3" }, Orders().Rows.Cast<DataRow>().Select(r => r["ID"].ToString()));
+            Assert.Equal("4", new SQLiteConfigCommon().ExecuteDataTable("select ID_No from 共通T").Rows[0][0].ToString());
             string dir = Path.GetDirectoryName(new SQLiteOrderCommon().db_path.Replace('\\', '/'));
             var archived = Directory.GetFiles(dir, "order_p_old*.db").SelectMany(p =>
             {
