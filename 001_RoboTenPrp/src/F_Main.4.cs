@@ -291,6 +291,7 @@ namespace RoboTenPrp
         private void link_shipMail_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             bool Mflg = false;
+            bool rSent = false;
             if (dgvMain.Rows.Count > 0)
             {
                 ButtonEnabled(false);
@@ -311,6 +312,7 @@ namespace RoboTenPrp
                     {
                         F_RoboFlow F_RoboFlow = new F_RoboFlow();
                         Mflg = F_RoboFlow.r_mail(datarows, "発送メール", dtOrder_all);
+                        rSent = true;
                         F_RoboFlow.Dispose();
                         F_RoboFlow = null;
                         Order_all_save = 1;
@@ -321,7 +323,7 @@ namespace RoboTenPrp
                     if (datarows.Length > 0)
                     {
                         F_RoboFlow F_RoboFlow = new F_RoboFlow();
-                        Mflg = F_RoboFlow.e_mail(datarows, "発送メール", dtOrder_all);
+                        Mflg = F_RoboFlow.e_mail(datarows, "発送メール", dtOrder_all) && (Mflg || !rSent);
                         datarows = dtOrder_all.Select("分類<>'楽天市場' and ロボ店長ステータス = '" + treeView1.SelectedNode.Name + "' and 受注連番='1' and 発送日 < '" + tomorrow + "'");
                         F_RoboFlow.Dispose();
                         F_RoboFlow = null;
@@ -455,7 +457,7 @@ namespace RoboTenPrp
                     bikou = dgvMain.Rows[head].Cells["備考"].Value.ToString() + " ▼コード：";
                 }
                 cord = dgvMain.Rows[i].Cells["商品コード"].Value.ToString();
-                datarows = dt_ko.Select("商品コード='" + cord + "'");
+                datarows = dt_ko.Select("商品コード='" + cord.Replace("'", "''") + "'");
                 if (datarows.Length > 0)
                     cord = datarows[0][1].ToString() + "(" + datarows[0][2].ToString() + "," + datarows[0][3].ToString() + ")";
                 else
@@ -538,12 +540,11 @@ namespace RoboTenPrp
             stData = CsvFile.Read(20);
             if (stData == "") return false;
 
-            System.IO.File.Copy(stData, sqlConfig.schema_path + "read_file.csv", true);
-            sqlConfig.Create_Data_text("");
-
             DataTable dtCsv = new DataTable();
             try
             {
+                System.IO.File.Copy(stData, sqlConfig.schema_path + "read_file.csv", true);
+                sqlConfig.Create_Data_text("");
                 string connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + sqlConfig.schema_path + @";Extended Properties=""text;HDR=Yes;FMT=Delimited""";
                 using (OleDbConnection cn = new OleDbConnection(connectionString))
                 using (OleDbCommand cm = new OleDbCommand("SELECT * FROM [read_file.csv]", cn))
@@ -688,6 +689,10 @@ namespace RoboTenPrp
                 sqlRobo.ExecuteNonQuery("DELETE FROM 個別_fileT", null);
                 sqlRobo.ExecuteNonQuery_insert("個別_fileT", dtRoboF);
                 MessageBox.Show("保存しました。", "保存終了", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                ButtonEnabled(true);
+            }
+            else
+            {
                 ButtonEnabled(true);
             }
         }
