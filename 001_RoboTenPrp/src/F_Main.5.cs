@@ -78,13 +78,13 @@ namespace RoboTenPrp
                     s = row["商品コード"].ToString();
                     if (s == "")
                     {
-                        newRow["個数"] = dt_dmy.Compute("Sum(個数)", "商品コード is NULL");
-                        dr = dt_dmy.Select("商品コード is NULL", "購入日時 DESC");
+                        newRow["個数"] = dt_dmy.Compute("Sum(個数)", "商品コード is NULL OR 商品コード = ''");
+                        dr = dt_dmy.Select("商品コード is NULL OR 商品コード = ''", "購入日時 DESC");
                     }
                     else
                     {
-                        newRow["個数"] = dt_dmy.Compute("Sum(個数)", "商品コード = '" + row["商品コード"].ToString() + "'");
-                        dr = dt_dmy.Select("商品コード = '" + s + "'", "購入日時 DESC");
+                        newRow["個数"] = dt_dmy.Compute("Sum(個数)", "商品コード = '" + row["商品コード"].ToString().Replace("'", "''") + "'");
+                        dr = dt_dmy.Select("商品コード = '" + s.Replace("'", "''") + "'", "購入日時 DESC");
                         newRow["商品コード"] = s;
                     }
                     if (dr.Length > 0)
@@ -273,6 +273,7 @@ namespace RoboTenPrp
         {
             F_Zpage F_Zpage = new F_Zpage(10);
             F_Zpage.ShowDialog();
+            F_Zpage.Dispose();
         }
 
         //各お店用
