@@ -306,6 +306,7 @@ namespace RoboTenPrp
             }
             catch (Exception er)
             {
+                ButtonEnabled(true);
                 MessageBox.Show("ファイルを読み込めませんでした。\n" + er.Message, "読み込みエラー",
                             MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -377,6 +378,7 @@ namespace RoboTenPrp
             }
             catch (Exception er)
             {
+                ButtonEnabled(true);
                 MessageBox.Show("データを保存できませんでした。\n" + er.Message, "データ保存エラー",
                             MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
