@@ -345,7 +345,7 @@ namespace RoboTenPrp
             DataRow newRow_Group1 = dtXGroup1.NewRow();
             newRow_Group1["会社名"] = dtConfig.Rows[0]["会社名"];
             newRow_Group1["郵便番号"] = C_Common.ConvertNarrow(dtConfig.Rows[0]["郵便番号"].ToString());
-                if (newRow_Group1["郵便番号"].ToString().IndexOf("-") < 0) newRow_Group1["郵便番号"] = newRow_Group1["郵便番号"].ToString().Insert(3, "-");
+                if (newRow_Group1["郵便番号"].ToString().IndexOf("-") < 0 && newRow_Group1["郵便番号"].ToString().Length >= 3) newRow_Group1["郵便番号"] = newRow_Group1["郵便番号"].ToString().Insert(3, "-");
             newRow_Group1["電話番号"] = dtConfig.Rows[0]["電話番号"];
             String a_mati = dtConfig.Rows[0]["アパートマンション等"].ToString();
             if (a_mati != "") a_mati = "\r\n" + a_mati;
@@ -436,6 +436,7 @@ namespace RoboTenPrp
             catch (Microsoft.Reporting.WinForms.LocalProcessingException lpe)
             {
                 Console.WriteLine("{0} Exception caught.", lpe);
+                throw;
             }
         }
 
@@ -458,6 +459,7 @@ namespace RoboTenPrp
 
             ev.Graphics.FillRectangle(Brushes.White, adjustedRect);
             ev.Graphics.DrawImage(pageImage, adjustedRect);
+            pageImage.Dispose();
             m_currentPageIndex++;
             ev.HasMorePages = (m_currentPageIndex < m_streams.Count);
 
@@ -475,6 +477,7 @@ namespace RoboTenPrp
 
             ev.Graphics.FillRectangle(Brushes.White, adjustedRect);
             ev.Graphics.DrawImage(pageImage, adjustedRect);
+            pageImage.Dispose();
             m_currentPageIndex++;
             ev.HasMorePages = (m_currentPageIndex < m_streams.Count);
 
