@@ -547,7 +547,7 @@ namespace RoboTenPrp
                         // seikyu0 returns -1 only when no zero-billed rows remain to mail or to
                         // update.
                         if (seikyu0() < 0)
-                            MessageBox.Show("請求金額ゼロ円をエラー処理する件数がありません。");
+                            END_processing("請求金額ゼロ円をエラー処理する件数がありません。");
                         break;
                     // オーソリ処理
                     case 240:
@@ -1377,7 +1377,7 @@ namespace RoboTenPrp
         private bool Data_check()
         {
             // Over-limit results: on the first one the date range is saved and the day walk
-            // starts. The current day is then reported for manual handling, and the walk moves on
+            // starts. On a later one the current day is reported for manual handling, and the walk moves on
             // to the next day.
             if (webB1.Document.Body.InnerText.Contains("件を超えているため"))
             {
@@ -1385,8 +1385,11 @@ namespace RoboTenPrp
                 {
                     ComboBox_Store();
                 }
-                MessageBox.Show(s_day.ToString() + "日：500件超えのため手動にてお願います。");
-                Day_up();
+                else
+                {
+                    MessageBox.Show(s_day.ToString() + "日：500件超えのため手動にてお願います。");
+                    Day_up();
+                }
             }
             else
             {
@@ -1800,13 +1803,13 @@ namespace RoboTenPrp
                 // 楽天Edy決済の決済済処理
                 selectOrders1 = dt_list.Select("支払方法 = '楽天Edy決済' AND Pay_Status = '----'");
                 // Unsettled rows ('----') go one at a time through the payment-page loop from 252.
-                // The order number taken is that of the method's first row.
+                // The order number taken is that of the first unsettled row.
                 if (selectOrders1.Length > 0)
                 {
                     DocCompCondition = 252;
                     i_Repeat = 256;
-                    arrOrderNum.Add(selectOrders[0]["受注番号"].ToString());
-                    webB1.Navigate("https://order.rms.rakuten.co.jp/rms/mall/order/rb/vc?__event=BO02_001_013&order_number=" + selectOrders[0]["受注番号"]);
+                    arrOrderNum.Add(selectOrders1[0]["受注番号"].ToString());
+                    webB1.Navigate("https://order.rms.rakuten.co.jp/rms/mall/order/rb/vc?__event=BO02_001_013&order_number=" + selectOrders1[0]["受注番号"]);
                     return;
                 }
                 // 楽天Edy決済のメール処理
@@ -1814,7 +1817,9 @@ namespace RoboTenPrp
                 if (selectOrders1.Length > 0)
                 {
                     DocCompCondition = 256;
+                    i_Repeat = 256;
                     webB1.Navigate(new_url);                //一覧画面へ移動
+                    return;
                 }
             }
             // From here the groups form an if–else chain, so only one of them navigates in each
@@ -1877,6 +1882,7 @@ namespace RoboTenPrp
                             {
                                 DocCompCondition = 280;
                                 i_Repeat = 286;
+                                arrOrderNum.Clear();
                                 arrOrderNum.Add(selectOrders[0]["受注番号"].ToString());
                                 webB1.Navigate("https://order.rms.rakuten.co.jp/rms/mall/order/rb/vc?__event=BO02_001_013&order_number=" + selectOrders[0]["受注番号"]);
                             }
