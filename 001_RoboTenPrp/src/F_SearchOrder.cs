@@ -980,8 +980,16 @@ namespace RoboTenPrp
         {
             this.dgvMain.CurrentCell = null;
             DataTable dtModified = this.dtOrder.GetChanges();
+            try
+            {
+                this.SaveDB(dtModified);
+            }
+            catch (Exception exception)
+            {
+                MessageBox.Show("保存できませんでした。\n\n----<詳細>----\n" + exception.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             this.dtOrder.AcceptChanges();
-            this.SaveDB(dtModified);
             this.lsDeletedId.Clear();
             this.main_tblBindingNavigatorSaveItem.Enabled = false;
         }
