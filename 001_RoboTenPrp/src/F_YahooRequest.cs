@@ -88,14 +88,18 @@ namespace RoboTenPrp
                             Login();
                             DocCompCondition = 2;
                         }
-                        ManagerTopPage();
+                        else
+                        {
+                            ManagerTopPage();
+                        }
                         break;
                     case 3:
 
                         SecurityMessageClick();
-                        if (DocCompCondition == 3 & e.Url.ToString().Contains("pro.store.yahoo"))
+                        if (DocCompCondition == 3 & e.Url.ToString().Contains("pro.store.yahoo") & !e.Url.ToString().Contains("/protop"))
                         {
                             DocCompCondition = 4;
+                            goto case 4;
                         }
                         break;
                     case 4:
@@ -191,10 +195,10 @@ namespace RoboTenPrp
                 if (element.GetAttribute("value") == "ストアマネージャーを利用します")
                 {
                     element.InvokeMember("click");
+                    DocCompCondition = 4;
                     break;
                 }
             }
-            DocCompCondition = 4;
         }
 
         /// <summary>
