@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using System.Text;
@@ -116,11 +117,6 @@ namespace RoboTenPrp
                     if (YahooWeb_id_select("出荷処理中"))
                     {
                         // 出荷処理中
-                        if (YahooWeb_id_check())
-                        {
-                            obj = new Object[1] { 1 };
-                            webB1.Document.InvokeScript("confirmExchange", obj);
-                        }
 
                         strNum = 0;
                         retrycnt = 0;
@@ -151,6 +147,7 @@ namespace RoboTenPrp
         private void End_page(DialogResult judg)
         {
             Application.Idle -= new EventHandler(Application_Idle);
+            Application.Idle -= new EventHandler(ApplicationIdle_AjaxWait);
             DialogResult = judg;
             Close();
         }
@@ -192,6 +189,7 @@ namespace RoboTenPrp
                             {
                                 Yahoo_Login();
                                 DocCompCondition = 52;
+                                break;
                             }
 
                             webB1.Navigate("https://pro.store.yahoo.co.jp/protop");
@@ -205,6 +203,7 @@ namespace RoboTenPrp
                         if ((DocCompCondition == 53) & (e.Url.ToString().Contains("pro.store.yahoo")))
                         {
                             DocCompCondition = 61;
+                            goto case 61;
                         }
                         break;
                     case 60:
@@ -474,9 +473,9 @@ namespace RoboTenPrp
                                 case "出荷処理中":
                                     g2 = "";
                                     drO = dtOrder.Select("受注番号 = '" + g1.Substring(g1.LastIndexOf("-") + 1) + "'");
-                                    if (drC[0]["出荷日"].ToString() != "")
+                                    if (DateTime.TryParse(drC[0]["出荷日"].ToString(), out DateTime shipDate))
                                     {
-                                        g2 = DateTime.Parse(drC[0]["出荷日"].ToString()).ToShortDateString();
+                                        g2 = shipDate.ToShortDateString();
                                     }
                                     else
                                     {
@@ -643,7 +642,9 @@ namespace RoboTenPrp
 
             d = d / 2;
             abc = int.Parse(Math.Ceiling(d).ToString());
-            return ss.Substring(0, ss.Length - abc);
+            ss = ss.Substring(0, ss.Length - abc);
+            while (Encoding.GetEncoding("Shift_JIS").GetByteCount(ss) > num) ss = ss.Substring(0, ss.Length - 1);
+            return ss;
         }
 
         // アイドル中の処理　******************************************************
@@ -681,7 +682,7 @@ namespace RoboTenPrp
                     switch (intAjaxCondition)
                     {
                         case 0:
-                            int.TryParse(webB1.Document.GetElementById("successNum").InnerText.Substring(0, 1), out intTmp);
+                            int.TryParse(new string(webB1.Document.GetElementById("successNum").InnerText.TakeWhile(char.IsDigit).ToArray()), out intTmp);
                             strNum = intTmp;
                             if (intTmp > 0)
                             {
