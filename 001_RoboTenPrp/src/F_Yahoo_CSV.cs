@@ -33,7 +33,7 @@ namespace RoboTenPrp
 
             if (radioButton4.Checked)
             {
-                this.row = dtOrder.Select("分類 ='Yahoo!ショッピング' ");
+                this.row = dtOrder.Select("分類 ='Yahoo!ショッピング' and 受注連番='1'");
                 if (this.row.Length > 0) CSV_ship4();
                 else MessageBox.Show("対象データがありません。", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
@@ -93,7 +93,8 @@ namespace RoboTenPrp
 
             try
             {
-                System.IO.StreamWriter sw = new System.IO.StreamWriter(_filepath, false, System.Text.Encoding.GetEncoding("SHIFT-JIS"));
+                using (System.IO.StreamWriter sw = new System.IO.StreamWriter(_filepath, false, System.Text.Encoding.GetEncoding("SHIFT-JIS")))
+                {
 
                 //出力データのタイトル列を書き出します。
                 string stTitle = null;
@@ -148,6 +149,7 @@ namespace RoboTenPrp
 
                 sw.Close();
                 sw.Dispose();
+                }
 
                 MessageBox.Show("データを保存しました。", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -167,7 +169,8 @@ namespace RoboTenPrp
 
             try
             {
-                System.IO.StreamWriter sw = new System.IO.StreamWriter(_filepath, false, System.Text.Encoding.GetEncoding("SHIFT-JIS"));
+                using (System.IO.StreamWriter sw = new System.IO.StreamWriter(_filepath, false, System.Text.Encoding.GetEncoding("SHIFT-JIS")))
+                {
 
                 //出力データのタイトル列を書き出します。
                 string stTitle = null;
@@ -221,6 +224,7 @@ namespace RoboTenPrp
 
                 sw.Close();
                 sw.Dispose();
+                }
 
                 MessageBox.Show("データを保存しました。", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -240,7 +244,8 @@ namespace RoboTenPrp
 
             try
             {
-                System.IO.StreamWriter sw = new System.IO.StreamWriter(_filepath, false, System.Text.Encoding.GetEncoding("SHIFT-JIS"));
+                using (System.IO.StreamWriter sw = new System.IO.StreamWriter(_filepath, false, System.Text.Encoding.GetEncoding("SHIFT-JIS")))
+                {
 
                 //出力データのタイトル列を書き出します。
                 string stTitle = null;
@@ -294,6 +299,7 @@ namespace RoboTenPrp
 
                 sw.Close();
                 sw.Dispose();
+                }
 
                 MessageBox.Show("データを保存しました。", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -313,7 +319,8 @@ namespace RoboTenPrp
 
             try
             {
-                System.IO.StreamWriter sw = new System.IO.StreamWriter(_filepath, false, System.Text.Encoding.GetEncoding("SHIFT-JIS"));
+                using (System.IO.StreamWriter sw = new System.IO.StreamWriter(_filepath, false, System.Text.Encoding.GetEncoding("SHIFT-JIS")))
+                {
 
                 //出力データのタイトル列を書き出します。
                 string stTitle = null;
@@ -341,6 +348,7 @@ namespace RoboTenPrp
 
                 sw.Close();
                 sw.Dispose();
+                }
 
                 MessageBox.Show("データを保存しました。", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -360,7 +368,8 @@ namespace RoboTenPrp
 
             try
             {
-                System.IO.StreamWriter sw = new System.IO.StreamWriter(_filepath, false, System.Text.Encoding.GetEncoding("SHIFT-JIS"));
+                using (System.IO.StreamWriter sw = new System.IO.StreamWriter(_filepath, false, System.Text.Encoding.GetEncoding("SHIFT-JIS")))
+                {
 
                 //出力データのタイトル列を書き出します。
                 string stTitle = null;
@@ -385,6 +394,7 @@ namespace RoboTenPrp
 
                 sw.Close();
                 sw.Dispose();
+                }
 
                 MessageBox.Show("データを保存しました。", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }

@@ -253,6 +253,9 @@ namespace RoboTenPrp.Tests
             dt.Rows.RemoveAt(1);
             Run(new F_DataReWrite(dt.DefaultView), "btn_YahooCSV", true, money);
             Assert.Equal("OrderId,ShipCharge,PayCharge,GiftWrapCharge,Discount\r\n\"Y1\",\"500\",\"300\",\"0\",\"100\"\r\n", File.ReadAllText(money, Sjis));
+            // 金額変更 from the main window's form: one line for each order, not for each of its items
+            Run(new F_Yahoo_CSV(YahooOrders().DefaultView, 0), "btn_order", false, money = Path.Combine(d, "money2.csv"));
+            Assert.Equal("OrderId,ShipCharge,PayCharge,GiftWrapCharge,Discount\r\n\"Y1\",\"500\",\"300\",\"0\",\"100\"\r\n", File.ReadAllText(money, Sjis));
         }
 
         [Fact]
