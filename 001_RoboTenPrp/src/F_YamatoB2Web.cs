@@ -81,14 +81,15 @@ namespace RoboTenPrp {
                     case 2:
                         if (!web_err()) { FormClose(DialogResult.Cancel); return; } // false в случае ошибки
                         webB1.Navigate("https://newb2web.kuronekoyamato.co.jp/main_menu.html");
-                        DocCompCondition = 5;
+                        DocCompCondition = 3;
                         break;
                     case 3:
                         if (intProcessType == B2_PROCESS_READCSV)
                             DocCompCondition = 20; // необходимо выполнить импорт при СSV
                         else
                             DocCompCondition = 4; // необходимо проверить информацию на заказы, при вызове "伝票取得"
-                        break;
+                        if (DocCompCondition == 20) goto case 20;
+                        goto case 4;
                     case 4:
                         webB1.Navigate("https://newb2web.kuronekoyamato.co.jp/issue_search.html");
                         DocCompCondition++;
@@ -181,7 +182,7 @@ namespace RoboTenPrp {
             foreach (HtmlElement he in hec1) {
                 if (he.GetAttribute("id") == "list_table_body") {
                     // проверяет есть ли в документе таблица с атрибутом list_table_body и содержит ли список <tbody> элементы <td>
-                    var numTD = he.Children[0].Children[0].GetElementsByTagName("td").Count;
+                    var numTD = he.Children[0].Children.Count > 0 ? he.Children[0].Children[0].GetElementsByTagName("td").Count : 0;
                     if (numTD > 0) {
                         DataGet(he.Children[0]);
                         if (dtB2Web.Rows.Count > 0) {
