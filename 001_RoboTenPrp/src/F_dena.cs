@@ -172,6 +172,7 @@ namespace RoboTenPrp
             catch (Exception er)
             {
                 MessageBox.Show("ファイルを読み込めませんでした。" + "\n" + er.Message, "読み込みエラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return null;
             }
 
             return dt2;
