@@ -80,7 +80,7 @@ namespace RoboTenPrp
 
                                 for (int i = 0; i < dt.Columns.Count; i++)
                                 {
-                                    cm.Parameters.Add(new SQLiteParameter("@" + dt.Columns[i].ColumnName, r[i].ToString()));
+                                    cm.Parameters.Add(new SQLiteParameter("@" + dt.Columns[i].ColumnName, r.IsNull(i) ? (object)DBNull.Value : r[i].ToString()));
                                 }
 
                                 cm.Prepare();
@@ -95,6 +95,7 @@ namespace RoboTenPrp
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                throw;
             }
         }
         private string CreateUpdateSQLString_IN(DataRow r)
