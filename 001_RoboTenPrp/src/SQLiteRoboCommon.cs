@@ -162,7 +162,7 @@ namespace RoboTenPrp
                                 cmd.Parameters.Clear();
                                 for (int c = 0; c < dt.Columns.Count; c++)
                                 {
-                                    cmd.Parameters.Add(new SQLiteParameter("@" + dt.Columns[c].ColumnName, r[c].ToString()));
+                                    cmd.Parameters.Add(new SQLiteParameter("@" + dt.Columns[c].ColumnName, r[c]));
                                 }
 
                                 cmd.Prepare();
