@@ -911,7 +911,11 @@ namespace RoboTenPrp
             this.Checkbox_on(d);
             // The target list's display text must equal the page's option text for a status to be
             // selected.
-            this.ComboBox_select_status(this.comboBox_out.Text);
+            if (!this.ComboBox_select_status(this.comboBox_out.Text))
+            {
+                MessageBox.Show("移動先のステータスが見つかりませんでした。", "ステータスなし", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             this.Web_submit("変更する");
             this.dt_list.Clear();
             // State 80 makes the page after the submit be ignored. Setting DialogResult closes the
