@@ -44,12 +44,14 @@ namespace RMailSetting
 
         private object LoadFromBinaryFile(string path)
         {
-            FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read);
-            BinaryFormatter bf = new BinaryFormatter();
-            bf.Binder = new SettingsBinder();
-            object retObject = bf.Deserialize(fs);
-            fs.Close();
-            return retObject;
+            using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read))
+            {
+                BinaryFormatter bf = new BinaryFormatter();
+                bf.Binder = new SettingsBinder();
+                object retObject = bf.Deserialize(fs);
+                fs.Close();
+                return retObject;
+            }
         }
 
         private void SaveToBinaryFile(object obj, string path)
