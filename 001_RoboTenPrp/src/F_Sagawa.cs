@@ -131,7 +131,7 @@ namespace RoboTenPrp
                 //代引き
                 str = dr[i]["お支払方法"].ToString();
                 int.TryParse(dr[i]["請求金額"].ToString(), out ans);
-                if ((str.IndexOf("引換") > 0 || str.IndexOf("代引") >= 0) && ans > 0)
+                if ((str.IndexOf("引換") >= 0 || str.IndexOf("代引") >= 0) && ans > 0)
                 {
                     dR["代引金額"] = ans.ToString();
                     dR["決済種別"] = Code(cfg["決済種別"], 1);

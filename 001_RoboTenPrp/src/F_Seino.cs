@@ -295,7 +295,7 @@ namespace RoboTenPrp
 
                 add = dr[i]["お支払方法"].ToString();
                 address_len = int.Parse(dr[i]["請求金額"].ToString());
-                if ((add.IndexOf("引換") > 0 || add.IndexOf("代引") >= 0) & address_len > 0)
+                if ((add.IndexOf("引換") >= 0 || add.IndexOf("代引") >= 0) & address_len > 0)
                 {
                     row["品代金"] = address_len.ToString();
                     row["消費税等"] = "";

@@ -357,7 +357,7 @@ namespace RoboTenPrp
                 //送り状種別
                 str = dr[i]["お支払方法"].ToString();
                 ans = int.Parse(dr[i]["請求金額"].ToString());
-                if ((str.IndexOf("引換") > 0 || str.IndexOf("代引") >= 0) && ans > 0)
+                if ((str.IndexOf("引換") >= 0 || str.IndexOf("代引") >= 0) && ans > 0)
                 {
                     dR["送り状種別"] = 2;        //代引
                     dR["コレクト代金引換額（税込）"] = dr[i]["請求金額"];

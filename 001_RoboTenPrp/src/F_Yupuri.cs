@@ -534,7 +534,7 @@ namespace RoboTenPrp
 				//代引き処理
 				str1 = dr[cnt]["お支払方法"].ToString();
 				int_val = int.Parse(dr[cnt]["請求金額"].ToString());
-				if( (str1.IndexOf("引換")>0 || str1.IndexOf("代引")>=0)&& int_val>0)
+				if( (str1.IndexOf("引換")>=0 || str1.IndexOf("代引")>=0)&& int_val>0)
 				{
 					dtr["代引金額"] = dr[cnt]["請求金額"];
 					dtr["元／着払／代引"]="2";
