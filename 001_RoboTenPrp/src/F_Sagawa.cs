@@ -191,7 +191,7 @@ namespace RoboTenPrp
                     sw.Write(string.Join(",", str) + "\r\n");
                     for (int i = 0; i < dgv.RowCount; i++)
                     {
-                        for (int j = 0; j < str.Length; j++) str[j] = "\"" + dgv.Rows[i].Cells[j].Value.ToString().Replace("\r\n", " ") + "\"";
+                        for (int j = 0; j < str.Length; j++) str[j] = "\"" + dgv.Rows[i].Cells[j].Value.ToString().Replace("\r\n", " ").Replace("\"", "\"\"") + "\"";
                         sw.Write(string.Join(",", str) + "\r\n");
                     }
                 }

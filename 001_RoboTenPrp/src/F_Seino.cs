@@ -345,7 +345,7 @@ namespace RoboTenPrp
                             string str = "\"";
                             if (dgv.Rows[i].Cells[j].Value != System.DBNull.Value)
                             {
-                                str += dgv.Rows[i].Cells[j].Value.ToString();
+                                str += dgv.Rows[i].Cells[j].Value.ToString().Replace("\"", "\"\"");
                             }
 
                             if (j != dgv.ColumnCount - 2) str += "\",";

@@ -582,7 +582,7 @@ namespace RoboTenPrp
                                             break;
 
                                         default:
-                                            str += dgv.Rows[i].Cells[j].Value.ToString().Replace("\r\n", " ");
+                                            str += dgv.Rows[i].Cells[j].Value.ToString().Replace("\r\n", " ").Replace("\"", "\"\"");
                                             break;
                                     }
                                 }

@@ -620,7 +620,7 @@ namespace RoboTenPrp
 								for (int i = 0; i < dv.ColumnCount - 1; i++) {
 									string astr = "\"";
 									if(dv.Rows[j].Cells[i].Value != System.DBNull.Value){
-										astr += dv.Rows[j].Cells[i].Value.ToString().Replace("\r\n"," ");
+										astr += dv.Rows[j].Cells[i].Value.ToString().Replace("\r\n"," ").Replace("\"","\"\"");
 									}
 									if(i != (dv.ColumnCount-2)){
 										astr += "\",";
@@ -689,7 +689,7 @@ namespace RoboTenPrp
 									string astr = "\"";
 									if(dv.Rows[j].Cells[i].Value != System.DBNull.Value){
 										w_buf2 = dv.Rows[j].Cells[i].Value.ToString().Replace("\r","");
-										astr += w_buf2.Replace("\n"," ");
+										astr += w_buf2.Replace("\n"," ").Replace("\"","\"\"");
 									}
 									if(i != (dv.ColumnCount-2)){
 										astr += "\",";
