@@ -650,6 +650,9 @@ namespace RoboTenPrp
             #endregion
 
             #region CSVコピー部分
+            DataTable csv_tb = new DataTable();
+            try
+            {
             // The chosen file is copied over read_file.csv in the RMS_csv folder under the schema
             // path, so the text driver below always reads the same table name.
             System.IO.File.Copy(f_name, sqlConfig.schema_path + @"RMS_csv\read_file.csv", true);
@@ -658,9 +661,6 @@ namespace RoboTenPrp
             sqlConfig.CreateSchema_in(@"RMS_csv\");
             #endregion
 
-            DataTable csv_tb = new DataTable();
-            try
-            {
                 csv_tb.Clear();
 
                 // The Jet text driver treats the folder as the database and each file in it as a

@@ -281,10 +281,10 @@ namespace RoboTenPrp
         {
             string file = new C_CsvFile(C_CsvFile.TYPE_EHIDEN3).Read(C_CsvFile.TYPE_EHIDEN3);
             if (file == "") return false;
-            File.Copy(file, sqlConfig.schema_path + @"ehiden2_csv\read_file.csv", true);
-            sqlConfig.CreateSchema_in(@"ehiden2_csv\");
             try
             {
+                File.Copy(file, sqlConfig.schema_path + @"ehiden2_csv\read_file.csv", true);
+                sqlConfig.CreateSchema_in(@"ehiden2_csv\");
                 dtSagawa = new DataTable();
                 using (OleDbConnection cn = new OleDbConnection(
                     "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + sqlConfig.schema_path + @"ehiden2_csv\; Extended Properties=""Text;HDR=YES;FMT=Delimited"""))

@@ -875,10 +875,10 @@ namespace RoboTenPrp
                 return false;
             else
             {
-                System.IO.File.Copy(file, sqlConfig.schema_path + @"yama_csv\read_file.csv", true);
-                sqlConfig.CreateSchema_in(@"yama_csv\");
                 try
                 {
+                    System.IO.File.Copy(file, sqlConfig.schema_path + @"yama_csv\read_file.csv", true);
+                    sqlConfig.CreateSchema_in(@"yama_csv\");
                     dtB2 = new DataTable();
                     using (OleDbConnection cn = new OleDbConnection(
                         "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + sqlConfig.schema_path + @"yama_csv\\; Extended Properties=""Text;HDR=YES;FMT=Delimited"""))

@@ -874,9 +874,9 @@ namespace RoboTenPrp
 			if(rec == ""){
 				return false;
 			}
+			try{
 			File.Copy(rec,sqlConfig.schema_path+"yupu_csv\\read_file.csv",true);
 			sqlConfig.CreateSchema_in("yupu_csv\\");	//CSVを有効にする処理
-			try{
 				
 				dtYupuri.Clear();
 				using( OleDbConnection MYDC = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" +  sqlConfig.schema_path +"yupu_csv" + "\\\\" + "; Extended Properties=\"Text;HDR=YES;FMT=Delimited\"")){

@@ -157,12 +157,11 @@ namespace RoboTenPrp
             if (strWFileName == "") return null;
 
             // ----- データベースがCSVの場所にある前提で作成
-            File.Copy(strWFileName, sqlConfig.schema_path + "dena_csv\\read_file.csv", true);
-            sqlConfig.CreateSchema_in("dena_csv\\"); //その都度でスキーマを作らないとエラーがでる。
-
             // ----- CSVデータベース取得
             try
             {
+                File.Copy(strWFileName, sqlConfig.schema_path + "dena_csv\\read_file.csv", true);
+                sqlConfig.CreateSchema_in("dena_csv\\"); //その都度でスキーマを作らないとエラーがでる。
                 using (OleDbConnection conn =
                     new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + sqlConfig.schema_path + "dena_csv\\\\; Extended Properties=\"Text;HDR=YES;FMT=Delimited\""))
                 using (OleDbDataAdapter adp =
