@@ -36,11 +36,13 @@ namespace CommonSettings
         {
             if (File.Exists(filepath + filename))
             {
-                FileStream fs = new FileStream(filepath + filename, FileMode.Open, FileAccess.Read);
-                BinaryFormatter bf = new BinaryFormatter();
-                bf.Binder = new CommonSettingBinder();
-                set = (CommonSettingData)bf.Deserialize(fs);
-                fs.Close();
+                using (FileStream fs = new FileStream(filepath + filename, FileMode.Open, FileAccess.Read))
+                {
+                    BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new CommonSettingBinder();
+                    set = (CommonSettingData)bf.Deserialize(fs);
+                    fs.Close();
+                }
             }
         }
 
