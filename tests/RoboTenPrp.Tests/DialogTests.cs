@@ -7,7 +7,7 @@ using Xunit;
 
 namespace RoboTenPrp.Tests
 {
-    /// <summary>The small dialogs of issue 5: F_message1 (AddTable), F_Change (簡単置換), F_Screen (btn_1out).</summary>
+    /// <summary>The small dialogs: F_message1 (AddTable), F_Change (簡単置換), F_Screen (btn_1out).</summary>
     public class DialogTests
     {
         static DataTable Orders()

@@ -8,7 +8,7 @@ using static RoboTenPrp.Tests.TestMain;
 
 namespace RoboTenPrp.Tests
 {
-    /// <summary>The main settings screen F_SetConfig (issue 7): what its 保存 writes is what the program reads.</summary>
+    /// <summary>The main settings screen F_SetConfig: what its 保存 writes is what the program reads.</summary>
     public class SetConfigTests
     {
         [Fact]

@@ -8,7 +8,7 @@ using static RoboTenPrp.Tests.TestMain;
 
 namespace RoboTenPrp.Tests
 {
-    /// <summary>The settings dialogs of issue 6, each through its 保存 and what the program reads back.</summary>
+    /// <summary>The settings dialogs, each through its 保存 and what the program reads back.</summary>
     public class SettingsDialogTests
     {
         static T C<T>(Form f, string name) where T : Control

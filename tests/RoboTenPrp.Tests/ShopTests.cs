@@ -10,7 +10,7 @@ using static RoboTenPrp.Tests.TestMain;
 
 namespace RoboTenPrp.Tests
 {
-    /// <summary>Order intake from the shops' files and the shops' upload files (issue 8).</summary>
+    /// <summary>Order intake from the shops' files and the shops' upload files.</summary>
     public class ShopTests
     {
         static readonly Encoding Sjis = Encoding.GetEncoding("shift_jis");
