@@ -597,8 +597,8 @@ namespace RoboTenPrp
 
             //ファイル名を指定して保存
             string strFn;
-            C_CsvFile clsCsv = new C_CsvFile(2);
-            strFn = clsCsv.Write(2);
+            C_CsvFile clsCsv = new C_CsvFile(C_CsvFile.TYPE_RAKUTEN);
+            strFn = clsCsv.Write(C_CsvFile.TYPE_RAKUTEN);
             if (strFn == "") return false;
 
             System.IO.StreamWriter _swMsg = null;

@@ -35,8 +35,8 @@ namespace RoboTenPrp
         private void CSV_RakutenPay()
         {
             string path;
-            C_CsvFile cs = new C_CsvFile(24);
-            path = cs.Write(24);
+            C_CsvFile cs = new C_CsvFile(C_CsvFile.TYPE_RPay);
+            path = cs.Write(C_CsvFile.TYPE_RPay);
 
             if (path == "") return;
 

@@ -139,7 +139,7 @@ namespace RoboTenPrp
             try
             {
                 //CSV読込
-                C_CsvFile obj = new C_CsvFile(5); //ファイル名の設定あり
+                C_CsvFile obj = new C_CsvFile(C_CsvFile.TYPE_AMAZON); //ファイル名の設定あり
                 strPath = obj.ReadAmazonData();
                 if (strPath == "") return false;
 

@@ -642,9 +642,9 @@ namespace RoboTenPrp
 
             // Asks C_CsvFile for the file to import. An empty name means nothing was chosen, and
             // the import stops with false.
-            C_CsvFile c_csvf = new C_CsvFile(2);
+            C_CsvFile c_csvf = new C_CsvFile(C_CsvFile.TYPE_RAKUTEN);
 
-            f_name = c_csvf.Read(2);
+            f_name = c_csvf.Read(C_CsvFile.TYPE_RAKUTEN);
             if (f_name == "") return false;
 
             #endregion

@@ -251,10 +251,10 @@ namespace RoboTenPrp
         public bool csv_read(DataRow[] r)
         {
             bool b = true;
-            C_CsvFile cc = new C_CsvFile(23);
+            C_CsvFile cc = new C_CsvFile(C_CsvFile.TYPE_FUKUYAMA);
 
             DataTable dtcsv = new DataTable();
-            string st = cc.Read(23);
+            string st = cc.Read(C_CsvFile.TYPE_FUKUYAMA);
             // An empty string from Read ends the import with false, and no order is touched.
             if (st == "") return false;
             
@@ -303,8 +303,8 @@ namespace RoboTenPrp
                 MessageBox.Show("データが登録されていません。", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
-            C_CsvFile cc = new C_CsvFile(23);
-            string stretc = cc.Write(23);
+            C_CsvFile cc = new C_CsvFile(C_CsvFile.TYPE_FUKUYAMA);
+            string stretc = cc.Write(C_CsvFile.TYPE_FUKUYAMA);
             if (stretc == "") return false;
 
             try

@@ -16,8 +16,8 @@ namespace RoboTenPrp
         #region 終了作業
         private bool RMSCsvRead()
         {
-            C_CsvFile cc = new C_CsvFile(2);
-            string fileName = cc.Read(2);
+            C_CsvFile cc = new C_CsvFile(C_CsvFile.TYPE_RAKUTEN);
+            string fileName = cc.Read(C_CsvFile.TYPE_RAKUTEN);
             if (fileName == "")
             {
                 return false;

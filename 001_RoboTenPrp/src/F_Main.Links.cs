@@ -411,7 +411,7 @@ namespace RoboTenPrp
             DataRow[] datarows = dtOrder_all.Select("分類='Amazon' and ロボ店長ステータス = '" + stData + "' and 受注連番='1'");
             if (datarows.Length > 0)
             {
-                C_CsvFile C_CsvFile = new C_CsvFile(5);
+                C_CsvFile C_CsvFile = new C_CsvFile(C_CsvFile.TYPE_AMAZON);
                 if (C_CsvFile.CSV_Amazon(datarows))
                 {
                     datarows = dtOrder_all.Select("分類='Amazon' and ロボ店長ステータス = '" + stData + "'");
@@ -534,10 +534,10 @@ namespace RoboTenPrp
 
         private bool etcSiteCsvRead(int flg)
         {
-            C_CsvFile CsvFile = new C_CsvFile(20);
+            C_CsvFile CsvFile = new C_CsvFile(C_CsvFile.TYPE_ETCSITE);
             string stData;
 
-            stData = CsvFile.Read(20);
+            stData = CsvFile.Read(C_CsvFile.TYPE_ETCSITE);
             if (stData == "") return false;
 
             DataTable dtCsv = new DataTable();
@@ -604,7 +604,7 @@ namespace RoboTenPrp
             DataRow[] datarows = dtOrder_all.Select("分類='自サイトショップ' and ロボ店長ステータス = '" + stData + "' and 受注連番='1' and 配送番号 IS NOT NULL");
             if (datarows.Length > 0)
             {
-                C_CsvFile C_CsvFile = new C_CsvFile(20);
+                C_CsvFile C_CsvFile = new C_CsvFile(C_CsvFile.TYPE_ETCSITE);
                 switch (flg)
                 {
                     case 1:

@@ -354,8 +354,8 @@ namespace RoboTenPrp
         private bool RPayCsvRead()
         {
             //メインのデータフォルダ
-            C_CsvFile C_CsvFile = new C_CsvFile(2);
-            string fl_path = C_CsvFile.Read(2); //読み込む
+            C_CsvFile C_CsvFile = new C_CsvFile(C_CsvFile.TYPE_RAKUTEN);
+            string fl_path = C_CsvFile.Read(C_CsvFile.TYPE_RAKUTEN); //読み込む
             if (fl_path == "")
                 return false;
             else

@@ -260,8 +260,8 @@ namespace RoboTenPrp
         // CSV Read
         private void ReadCSVToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            C_CsvFile csv = new C_CsvFile(1);
-            string p_path = csv.Read(1);
+            C_CsvFile csv = new C_CsvFile(C_CsvFile.TYPE_ROBOTEN);
+            string p_path = csv.Read(C_CsvFile.TYPE_ROBOTEN);
             if (p_path == "")
             {
                 return;
@@ -325,8 +325,8 @@ namespace RoboTenPrp
 
         public void SaveCSV_ROBO(DataGridView dgv)
         {
-            C_CsvFile csv = new C_CsvFile(1);
-            string p_path = csv.Write(1);
+            C_CsvFile csv = new C_CsvFile(C_CsvFile.TYPE_ROBOTEN);
+            string p_path = csv.Write(C_CsvFile.TYPE_ROBOTEN);
 
             if ((p_path == ""))
             {

@@ -330,8 +330,8 @@ namespace RoboTenPrp
                 MessageBox.Show("データが登録されていません。", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
-            C_CsvFile f_Csv = new C_CsvFile(22);
-            string str_mem = f_Csv.Write(22);
+            C_CsvFile f_Csv = new C_CsvFile(C_CsvFile.TYPE_SEINO2);
+            string str_mem = f_Csv.Write(C_CsvFile.TYPE_SEINO2);
             if (str_mem == "")  return false;
             try
             {
@@ -461,8 +461,8 @@ namespace RoboTenPrp
         private bool Read_csv()
         {
             string strFilePath = "";
-            C_CsvFile f_Csv = new C_CsvFile(22);
-            strFilePath = f_Csv.Read(22);
+            C_CsvFile f_Csv = new C_CsvFile(C_CsvFile.TYPE_SEINO2);
+            strFilePath = f_Csv.Read(C_CsvFile.TYPE_SEINO2);
             if (strFilePath == "") return false;
   
             try

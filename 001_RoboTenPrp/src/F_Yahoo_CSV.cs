@@ -85,9 +85,9 @@ namespace RoboTenPrp
 
         private void CSV_ship1()
         {
-            var saveNo = new C_CsvFile(13);
+            var saveNo = new C_CsvFile(C_CsvFile.TYPE_YAHOO_W_ORDER);
 
-            string _filepath = saveNo.Write(13);
+            string _filepath = saveNo.Write(C_CsvFile.TYPE_YAHOO_W_ORDER);
             if (_filepath == "") return;
 
 
@@ -161,9 +161,9 @@ namespace RoboTenPrp
 
         private void CSV_ship2()
         {
-            var saveNo = new C_CsvFile(15);
+            var saveNo = new C_CsvFile(C_CsvFile.TYPE_YAHOO_W_PAY);
 
-            string _filepath = saveNo.Write(15);
+            string _filepath = saveNo.Write(C_CsvFile.TYPE_YAHOO_W_PAY);
             if (_filepath == "") return;
 
 
@@ -236,9 +236,9 @@ namespace RoboTenPrp
 
         private void CSV_ship3()
         {
-            var saveNo = new C_CsvFile(16);
+            var saveNo = new C_CsvFile(C_CsvFile.TYPE_YAHOO_W_SHIP);
 
-            string _filepath = saveNo.Write(16);
+            string _filepath = saveNo.Write(C_CsvFile.TYPE_YAHOO_W_SHIP);
             if (_filepath == "") return;
 
 
@@ -311,9 +311,9 @@ namespace RoboTenPrp
 
         private void CSV_ship4()
         {
-            var saveNo = new C_CsvFile(14);
+            var saveNo = new C_CsvFile(C_CsvFile.TYPE_YAHOO_W_ITEM);
 
-            string _filepath = saveNo.Write(14);
+            string _filepath = saveNo.Write(C_CsvFile.TYPE_YAHOO_W_ITEM);
             if (_filepath == "") return;
 
 
@@ -360,9 +360,9 @@ namespace RoboTenPrp
 
         private void CSV_suu()
         {
-            var saveNo = new C_CsvFile(17);
+            var saveNo = new C_CsvFile(C_CsvFile.TYPE_YAHOO_W_CUNT);
 
-            string _filepath = saveNo.Write(17);
+            string _filepath = saveNo.Write(C_CsvFile.TYPE_YAHOO_W_CUNT);
             if (_filepath == "") return;
 
 

@@ -517,8 +517,8 @@ namespace RoboTenPrp
             }
             else
             {
-                C_CsvFile csv = new C_CsvFile(7);
-                string file = csv.Write(7);
+                C_CsvFile csv = new C_CsvFile(C_CsvFile.TYPE_YAMATO);
+                string file = csv.Write(C_CsvFile.TYPE_YAMATO);
                 if (file == "") return false;
                 try
                 {
@@ -869,8 +869,8 @@ namespace RoboTenPrp
         {
 
             string file = "";
-            C_CsvFile csv = new C_CsvFile(7);
-            file = csv.Read(7);
+            C_CsvFile csv = new C_CsvFile(C_CsvFile.TYPE_YAMATO);
+            file = csv.Read(C_CsvFile.TYPE_YAMATO);
             if (file == "")
                 return false;
             else

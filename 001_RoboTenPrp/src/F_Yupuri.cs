@@ -589,8 +589,8 @@ namespace RoboTenPrp
 				}
 				else {
 					
-					C_CsvFile Wt_file = new C_CsvFile(11);
-					output = Wt_file.Write(11); // ファイル名の所得、取得できなければ終了
+					C_CsvFile Wt_file = new C_CsvFile(C_CsvFile.TYPE_YUPURI);
+					output = Wt_file.Write(C_CsvFile.TYPE_YUPURI); // ファイル名の所得、取得できなければ終了
 					
 					if(output == ""){
 						flg = false;
@@ -655,8 +655,8 @@ namespace RoboTenPrp
 				}
 				else {
 					
-					C_CsvFile Wt_file = new C_CsvFile(11);
-					output = Wt_file.Write(11); // ファイル名の所得、取得できなければ終了
+					C_CsvFile Wt_file = new C_CsvFile(C_CsvFile.TYPE_YUPURI);
+					output = Wt_file.Write(C_CsvFile.TYPE_YUPURI); // ファイル名の所得、取得できなければ終了
 					
 					if(output == ""){
 						flg = false;
@@ -869,8 +869,8 @@ namespace RoboTenPrp
 			bool flg;
 			string rec;
 			
-			C_CsvFile Wr_file = new C_CsvFile(11);
-			rec = Wr_file.Read(11); // リターンはファイル名
+			C_CsvFile Wr_file = new C_CsvFile(C_CsvFile.TYPE_YUPURI);
+			rec = Wr_file.Read(C_CsvFile.TYPE_YUPURI); // リターンはファイル名
 			if(rec == ""){
 				return false;
 			}

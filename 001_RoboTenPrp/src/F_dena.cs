@@ -152,8 +152,8 @@ namespace RoboTenPrp
             string strWFileName = "";
             DataTable dt2 = new DataTable();
 
-            C_CsvFile csv = new C_CsvFile(6);
-            strWFileName = csv.Read(6);
+            C_CsvFile csv = new C_CsvFile(C_CsvFile.TYPE_DENA);
+            strWFileName = csv.Read(C_CsvFile.TYPE_DENA);
             if (strWFileName == "") return null;
 
             // ----- データベースがCSVの場所にある前提で作成

@@ -323,7 +323,7 @@ namespace RoboTenPrp.Tests
         {
             TestEnv.Fresh();
             DataTable dt = C_DataTableCommon.OrderDataTable();
-            Assert.True(new C_CsvFile(20).etc_CsvCreate2DataTable(dt, ReadRms(Csv(RmsCols + ",お届け日指定,お届け時間帯,コメント,入金日,配送会社,配送日,あす楽希望,お荷物伝票番号,項目・選択肢,店舗発行クーポン利用額,楽天発行クーポン利用額,クーポン利用額,商品URL",
+            Assert.True(new C_CsvFile(C_CsvFile.TYPE_ETCSITE).etc_CsvCreate2DataTable(dt, ReadRms(Csv(RmsCols + ",お届け日指定,お届け時間帯,コメント,入金日,配送会社,配送日,あす楽希望,お荷物伝票番号,項目・選択肢,店舗発行クーポン利用額,楽天発行クーポン利用額,クーポン利用額,商品URL",
                 "受注番号=300|注文日=2024-06-01|注文時間=09:00:00|お届け日指定=|お届け時間帯=|入金日=|配送日=", "受注番号=301|注文日=2024-06-01|注文時間=09:00:00|お届け時間帯=1416|入金日=|配送日=|お届け日指定="))));
             Assert.Equal(",14時-16時", Col(dt, "お届け時間帯"));
         }
