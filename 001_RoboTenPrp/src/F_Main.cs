@@ -332,10 +332,11 @@ namespace RoboTenPrp
             {
                 return;
             }
+            StreamWriter sw = null;
             try
             {
                 ButtonEnabled(false);
-                StreamWriter sw = new StreamWriter
+                sw = new StreamWriter
                 (@p_path, false, System.Text.Encoding.GetEncoding("SHIFT-JIS"));
                 string stBuffer = null;
                 for (int i = 0; i <= dgv.Columns.Count - 1; i++)
@@ -378,6 +379,7 @@ namespace RoboTenPrp
             }
             catch (Exception er)
             {
+                if (sw != null) sw.Dispose();
                 ButtonEnabled(true);
                 MessageBox.Show("データを保存できませんでした。\n" + er.Message, "データ保存エラー",
                             MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -597,10 +597,11 @@ namespace RoboTenPrp
 					}	// CSVファイル名取得
 					else{	//正常にファイル名の回収が出来たなら
 						
+						System.IO.StreamWriter r = null;
 						try {
 							
 							w_line = "";
-							System.IO.StreamWriter r = new System.IO.StreamWriter(output, false, System.Text.Encoding.GetEncoding
+							r = new System.IO.StreamWriter(output, false, System.Text.Encoding.GetEncoding
 							                                                     ("SHIFT-JIS"));
 							
 							//項目名
@@ -636,6 +637,7 @@ namespace RoboTenPrp
 							flg = true;	//返却用
 						}
 						catch ( Exception) {
+							if (r != null) r.Dispose();
 							MessageBox.Show("データを保存できませんでした。", "データ保存エラー",MessageBoxButtons.OK,MessageBoxIcon.Error);
 							flg = false;
 						}
@@ -663,10 +665,11 @@ namespace RoboTenPrp
 					}	// CSVファイル名取得
 					else{	//正常にファイル名の回収が出来たなら
 						
+						System.IO.StreamWriter r = null;
 						try {
 							
 							w_line = "";
-							System.IO.StreamWriter r = new System.IO.StreamWriter(output, false, System.Text.Encoding.GetEncoding
+							r = new System.IO.StreamWriter(output, false, System.Text.Encoding.GetEncoding
 							                                                     ("SHIFT-JIS"));
 							
 							//項目名
@@ -705,6 +708,7 @@ namespace RoboTenPrp
 							flg = true;	//返却用
 						}
 						catch ( Exception) {
+							if (r != null) r.Dispose();
 							MessageBox.Show("データを保存できませんでした。", "データ保存エラー",MessageBoxButtons.OK,MessageBoxIcon.Error);
 							flg = false;
 						}
