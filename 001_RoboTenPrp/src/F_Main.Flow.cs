@@ -615,8 +615,7 @@ namespace RoboTenPrp
                 if (dr.Length > 0)
                 {
                     sr = new F_RoboFlow();
-                    bool sss2 = sr.e_mail(dr, @"入金確認メール", dtOrder_all);
-                    sss = mailed ? (sss && sss2) : sss2;
+                    sss = sr.e_mail(dr, @"入金確認メール", dtOrder_all) && (sss || !mailed);
                     dr = dtOrder_all.Select("分類<>'楽天市場' and ロボ店長ステータス = '入金待' and 受注連番='1' and 入金日 IS NOT NULL");
                     sr.Dispose();
                     sr = null;
