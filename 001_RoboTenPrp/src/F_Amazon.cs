@@ -576,8 +576,7 @@ namespace RoboTenPrp
                     wk += _souryou[i]; //送料
                     saikeisanSeikyu += _souryou[i]; //請求金額
                     saikeisanKei += _souryou[i]; //総合計
-                    int wkDiscount = 0;
-                    int.TryParse(aryWork[3], out wkDiscount);
+                    int wkDiscount = int.Parse(aryWork[3]);
                     saikeisanSeikyu += wkDiscount; //商品値引き
                     saikeisanKei += wkDiscount;
 
