@@ -118,6 +118,18 @@ namespace RoboTenPrp
             //バックアップファイル優先
             sqlpath = sqlpath.Insert(sqlpath.Length - 3, "_old");
 
+            //空の_oldファイルがなければ、今の受注ファイルから受注を消して作る
+            if (!System.IO.File.Exists(sqlpath))
+            {
+                System.IO.File.Copy(SQLManager.db_path, sqlpath);
+                using (System.Data.SQLite.SQLiteConnection cnn = new System.Data.SQLite.SQLiteConnection("Data Source =" + sqlpath))
+                using (System.Data.SQLite.SQLiteCommand cmd = new System.Data.SQLite.SQLiteCommand("delete from 受注T", cnn))
+                {
+                    cnn.Open();
+                    cmd.ExecuteNonQuery();
+                }
+            }
+
             //ファイルがあるか確認、なければバックアップファイルにコピー。あれば 
             int f = 1;
             string targetchar = "_old";

@@ -864,7 +864,7 @@ namespace RoboTenPrp
                     arrDataRow = dtable.Select("ID='" + row[i]["ID"].ToString() + "' and 受注連番 <> '1' and 配送番号 IS NOT NULL");      //同梱があるかどうか
                     if (arrDataRow.Length > 0){
                         foreach (DataRow d in arrDataRow){
-                            csv = csv + Kaisya + "_ ";
+                            csv += "_ ";
                             csv += d["配送番号"].ToString();
                         }
                     }

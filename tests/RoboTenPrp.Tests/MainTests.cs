@@ -109,6 +109,22 @@ namespace RoboTenPrp.Tests
         static System.Text.Encoding Sjis() { return System.Text.Encoding.GetEncoding("shift_jis"); }
 
         [Fact]
+        public void OwnSiteTrackingCsvHoldsEveryNumberOfAnOrder()
+        {
+            TestEnv.Fresh();
+            new SQLiteOrderCommon().ExecuteNonQuery("insert into 受注T(ID,受注連番,分送番号,受注番号,ロボ店長ステータス,購入日時,分類,配送方法,配送番号) values" +
+                "(1,1,'1','S-1','新規','2024/01/05 10:00:00','自サイトショップ','ヤマト運輸','1111'),(1,2,'1','S-1','新規','2024/01/05 10:00:00','自サイトショップ','ヤマト運輸','2222')");
+            string csv = Path.Combine(TestEnv.Dir(), "etc.csv");
+            using (new Ui(Ui.Default(csv)))
+            using (F_Main f = Open())
+            {
+                Click(f, "配送番号CSVToolStripMenuItem");
+                f.Close();
+            }
+            Assert.Equal(new[] { "受注番号,配送業者番号,お問い合わせ番号", "S-1,2,1111_ 2222" }, File.ReadAllLines(csv, Sjis()));
+        }
+
+        [Fact]
         public void StatusMoveOfSelectedOrderIsSavedToTheOrderTable()
         {
             TestEnv.Fresh();
@@ -147,6 +163,17 @@ namespace RoboTenPrp.Tests
             Assert.Equal(new[] { "2", "3" }, Orders().Rows.Cast<DataRow>().Select(r => r["ID"].ToString()));
             Assert.Equal("4", new SQLiteConfigCommon().ExecuteDataTable("select ID_No from 共通T").Rows[0][0].ToString());
             string dir = Path.GetDirectoryName(new SQLiteOrderCommon().db_path.Replace('\\', '/'));
+
+            // Without the blank order_p_old.db the archive is made all the same.
+            File.Delete(Path.Combine(dir, "order_p_old.db"));
+            AddOrder(4, "A-4", "田中", "処理済", DateTime.Today.AddMonths(-7).ToString("yyyy/MM/dd HH:mm:ss"));
+            using (new Ui(Ui.Default()))
+            using (F_Main f = Open(TestEnv.Dir()))
+            {
+                Click(f, "対象6ヶ月より前ToolStripMenuItem");
+                f.Close();
+            }
+            Assert.Equal(new[] { "2", "3" }, Orders().Rows.Cast<DataRow>().Select(r => r["ID"].ToString()));
             var archived = Directory.GetFiles(dir, "order_p_old*.db").SelectMany(p =>
             {
                 using (SQLiteConnection c = new SQLiteConnection("Data Source=" + p))
@@ -157,7 +184,7 @@ namespace RoboTenPrp.Tests
                     return t.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToList();
                 }
             });
-            Assert.Equal(new[] { "1" }, archived);
+            Assert.Equal(new[] { "1", "4" }, archived.OrderBy(id => id));
         }
 
         [Fact]
