@@ -309,14 +309,14 @@ namespace RoboTenPrp
                                 sValue[i] = sValue[i].Replace(",", "，");
                         }
 
-                        sb.AppendLine(sValue[0]);
+                        sb.Append(sValue[0]);
 
                         for (int i = 1; i < sValue.Length; i++)
                         {
                             if ( i%2 == 1)
-                                sb.AppendLine("\"" + sValue[i] + "\"");
+                                sb.Append("\"" + sValue[i] + "\"");
                             else
-                                sb.AppendLine(sValue[i]);
+                                sb.Append(sValue[i]);
                         }
 
                         System.IO.StreamWriter SW = new System.IO.StreamWriter(schema_path + sDirectory + "read_file.csv", false, System.Text.Encoding.GetEncoding("SHIFT-JIS"));

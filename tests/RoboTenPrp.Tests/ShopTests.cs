@@ -318,14 +318,33 @@ namespace RoboTenPrp.Tests
             Assert.Equal("東京都11", dt.Rows[0]["送付先住所"]);
         }
 
+        const string EtcCols = RmsCols + ",お届け日指定,お届け時間帯,コメント,入金日,配送会社,配送日,あす楽希望,お荷物伝票番号,項目・選択肢,店舗発行クーポン利用額,楽天発行クーポン利用額,クーポン利用額,商品URL";
+
         [Fact]
         public void OtherSiteCsvWithAnEmptyTimeSlotImports()
         {
             TestEnv.Fresh();
             DataTable dt = C_DataTableCommon.OrderDataTable();
-            Assert.True(new C_CsvFile(C_CsvFile.TYPE_ETCSITE).etc_CsvCreate2DataTable(dt, ReadRms(Csv(RmsCols + ",お届け日指定,お届け時間帯,コメント,入金日,配送会社,配送日,あす楽希望,お荷物伝票番号,項目・選択肢,店舗発行クーポン利用額,楽天発行クーポン利用額,クーポン利用額,商品URL",
+            Assert.True(new C_CsvFile(C_CsvFile.TYPE_ETCSITE).etc_CsvCreate2DataTable(dt, ReadRms(Csv(EtcCols,
                 "受注番号=300|注文日=2024-06-01|注文時間=09:00:00|お届け日指定=|お届け時間帯=|入金日=|配送日=", "受注番号=301|注文日=2024-06-01|注文時間=09:00:00|お届け時間帯=1416|入金日=|配送日=|お届け日指定="))));
             Assert.Equal(",14時-16時", Col(dt, "お届け時間帯"));
+        }
+
+        [Fact]
+        public void OtherSiteCsvFromTheMainWindowKeepsAQuotedComma()
+        {
+            TestEnv.Fresh();
+            const string plain = "注文日=2024-06-01|注文時間=09:00:00|お届け日指定=|お届け時間帯=|入金日=|配送日=";
+            string csv = Save(TestEnv.Dir(), "etc.csv", Csv(EtcCols, "受注番号=300|商品URL=\"http://shop.example/1,2\"|" + plain, "受注番号=301|" + plain));
+            using (new Ui(Ui.Default(csv)))
+            using (F_Main f = Open())
+            {
+                Click(f, "受注CSV取込ToolStripMenuItem");
+                f.Close();
+            }
+            DataTable dt = new SQLiteOrderCommon().ExecuteDataTable("select 受注番号,商品URL from 受注T order by 受注番号");
+            Assert.Equal("300,301", Col(dt, "受注番号"));
+            Assert.Equal("http://shop.example/1，2", dt.Rows[0]["商品URL"]);
         }
 
         [Fact]
