@@ -201,6 +201,7 @@ namespace RoboTenPrp
             if (f12.ShowDialog() == DialogResult.OK)
             {
                 ReadDatabase();
+                treeView1_Dysp(treeView1.SelectedNode != null ? treeView1.SelectedNode.Name : "新規");
                 BlackListShow();
             }
             f12.Dispose(); f12 = null;

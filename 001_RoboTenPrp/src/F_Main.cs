@@ -55,6 +55,7 @@ namespace RoboTenPrp
             ChangeVisibilityB2Web();
             dtConfig = sqlConfig.ExecuteDataTable("select * from 楽天T", null);
             dtConfig2 = sqlConfig.ExecuteDataTable("select * from 共通T", null);
+            if (dtOrder_all != null) DB_Save();         //読み直す前に、未保存の修正を保存
             dtOrder_all = sqlOrder.ExecuteDataTable("select * from 受注T where ロボ店長ステータス<>'処理済'", null);//ALL
             int months;
             int.TryParse(dtConfig2.Rows[0]["endmonths"].ToString(), out months);
@@ -475,6 +476,7 @@ namespace RoboTenPrp
             if (fisn.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 ReadDatabase();
+                treeView1_Dysp(treeView1.SelectedNode != null ? treeView1.SelectedNode.Name : "新規");
                 BlackListShow();
             }
             fisn.Dispose();
@@ -487,6 +489,7 @@ namespace RoboTenPrp
             if (fsbl.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 ReadDatabase();
+                treeView1_Dysp(treeView1.SelectedNode != null ? treeView1.SelectedNode.Name : "新規");
                 BlackListShow();
             }
             fsbl.Dispose();

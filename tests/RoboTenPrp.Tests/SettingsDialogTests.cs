@@ -63,6 +63,14 @@ namespace RoboTenPrp.Tests
             g.CurrentCell = g.Rows[g.Rows.Count - 1].Cells[col];
         }
 
+        static void EditNumber(DataGridView g, string number)
+        {
+            g.CurrentCell = g.Rows[0].Cells["配送番号"];
+            g.BeginEdit(true);
+            g.EditingControl.Text = number;
+            g.EndEdit();
+        }
+
         static void Close(F_Main f)
         {
             using (new Ui(Ui.Default())) f.Close();
@@ -91,6 +99,8 @@ namespace RoboTenPrp.Tests
             TestEnv.Fresh();
             new SQLiteOrderCommon().ExecuteNonQuery("insert into 受注T(ID,受注連番,分送番号,受注番号,注文者氏名,ロボ店長ステータス,購入日時,分類) values(1,1,'1','A-1','山田','新規','2024/01/05 10:00:00','自サイトショップ')");
             F_Main main = Open();
+            DataGridView g = Get<DataGridView>(main, "dgvMain");
+            EditNumber(g, "123456");   // typed in and not saved yet
             using (Dialog<F_SetBlackList>(() => Click(main, "BlackListSetToolStripMenuItem"), f =>
             {
                 Type(Grid(f, "dgv_black"), "名前", "山田", " ", "佐藤", "鈴木");
@@ -98,6 +108,10 @@ namespace RoboTenPrp.Tests
             })) { }
             Assert.Equal(System.Drawing.Color.Crimson, Get<DataGridView>(main, "dgvMain").Rows[0].DefaultCellStyle.BackColor);
             Assert.Equal(new[] { "山田", "佐藤", "鈴木" }, new SQLiteWordCommon().ExecuteDataTable("select 名前 from ブラックリストT order by ID").Rows.Cast<DataRow>().Select(r => r[0]));
+            Assert.Equal("123456", new SQLiteOrderCommon().ExecuteDataTable("select 配送番号 from 受注T").Rows[0][0]);
+            EditNumber(g, "999");   // typed after the dialog and saved
+            using (new Ui(Ui.Default())) Click(main, "main_tblBindingNaviSaveItem");
+            Assert.Equal("999", new SQLiteOrderCommon().ExecuteDataTable("select 配送番号 from 受注T").Rows[0][0]);
             Close(main);
         }
 
