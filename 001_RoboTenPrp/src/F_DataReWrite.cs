@@ -267,6 +267,11 @@ namespace RoboTenPrp {
                 webB2.Navigate("https://glogin.rms.rakuten.co.jp/?sp_id=1");
             } else {
                 DataTable_TypeSet();
+                if (dtOrder.Rows.Count == 0) {
+                    this.DialogResult = DialogResult.Cancel;
+                    this.Close();
+                    return;
+                }
                 comB_Rstatus.DataSource = dtStatus1;
                 comB_RoboStatus.DataSource = dtStatus_robo;
                 this.SetZero();

@@ -453,9 +453,8 @@ namespace RoboTenPrp
                 if (a["配送番号"].ToString() != "") list1.Add(a["配送番号"].ToString());
             }
 
-            //送信元と送信先のアドレスを指定して、MailMessageオブジェクトを作成
+            //送信元のアドレスを指定して、MailMessageオブジェクトを作成
             MailMessage msg = new MailMessage();
-            msg.To.Add(new MailAddress(odert_row[count]["メールアドレス"].ToString().Trim()));
             msg.From = new MailAddress(mail_adr, shop_name);
 
             string tmp1 = dt_mail.Rows[0]["_bcc"].ToString();
@@ -489,9 +488,10 @@ namespace RoboTenPrp
                 AlternateView.CreateAlternateViewFromString(JoinText(t1_row.Length, list1), enc, "text/plain");
             altView.TransferEncoding = TransferEncoding.SevenBit;
             msg.AlternateViews.Add(altView);
-            //メール送信
+            //メール送信（送信先もここで指定。正しくない宛先はこの受注だけ送信エラー）
             try
             {
+                msg.To.Add(new MailAddress(odert_row[count]["メールアドレス"].ToString().Trim()));
                 sc.Send(msg);
 
                 string mailrireki = odert_row[count]["mail履歴"].ToString() + mail_tmp + ":" + DateTime.Today.ToString("MM/dd") + "\n";

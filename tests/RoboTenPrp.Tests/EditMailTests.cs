@@ -30,6 +30,13 @@ namespace RoboTenPrp.Tests
         public void ShopOrderEditedAndSavedReachesTheOrderTable()
         {
             TestEnv.Fresh();
+            using (Ui ui = new Ui(f => f is F_DataReWrite ? Ui.Press(f, "終了(反映)") : Ui.Default()(f)))
+            using (F_Main f = Open())
+            {
+                Click(f, "楽天用データ修正ToolStripMenuItem");    // no order shown: said so, the form closes
+                Assert.Contains(ui.Messages, m => m.StartsWith("データがありません"));
+                f.Close();
+            }
             AddOrder(1, 1, "S-1", "山田", "自サイトショップ");
             AddOrder(1, 2, "S-1", "山田", "自サイトショップ");
             using (new Ui(f =>
@@ -210,11 +217,11 @@ namespace RoboTenPrp.Tests
             using (Smtp smtp = new Smtp())
             {
                 MailSettings(smtp.Port);
-                SendThanks("ng@example.jp", "hana@example.jp");
+                SendThanks("ng@example.jp", "hana.example.jp", "hana@example.jp");
                 Assert.StartsWith("hana@example.jp\n", smtp.Mails.Single());
             }
             DataTable t = Orders("ロボ店長ステータス,mail履歴");
-            Assert.Equal(new[] { "新規", "入金待" }, Col(t, "ロボ店長ステータス"));
+            Assert.Equal(new[] { "新規", "新規", "入金待" }, Col(t, "ロボ店長ステータス"));
             Assert.Equal("", t.Rows[0]["mail履歴"].ToString());
         }
     }
