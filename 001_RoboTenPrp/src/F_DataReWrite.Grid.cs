@@ -365,7 +365,7 @@ namespace RoboTenPrp
                     ss = iRow[i]["備考"].ToString();
                     if (ss.Contains("[配送日時指定"))
                     {
-                        ss = ss.Substring(ss.LastIndexOf("[配送日時指定:]"));
+                        ss = ss.Substring(ss.LastIndexOf("[配送日時指定"));
                         ss = ss.Replace(" ", "\r\n");
                         ss = ss.Replace("配送日　：", "");
                         ss = ss.Replace("配送時間：", "");

@@ -156,7 +156,7 @@ namespace RoboTenPrp
                  {
                      if (dtCfgSeino.Rows[0]["原票区分"].ToString().Substring(0, 1) == "8")
                      {
-                         switch (dr[i]["お届け時間帯"].ToString().Substring(0, 2))
+                         switch (dr[i]["お届け時間帯"].ToString().PadRight(2).Substring(0, 2))
                          {
                              case "9時":
                              case "午前":
@@ -177,7 +177,7 @@ namespace RoboTenPrp
                      }
                      else
                      {
-                         switch (dr[i]["お届け時間帯"].ToString().Substring(0, 2))
+                         switch (dr[i]["お届け時間帯"].ToString().PadRight(2).Substring(0, 2))
                          {
                              case "9時":
                              case "午前":

@@ -311,7 +311,7 @@ namespace RoboTenPrp
                     str = dr[i]["備考"].ToString();
                     if (str.Contains("[配送日時指定"))
                     {
-                        str = str.Substring(str.LastIndexOf("[配送日時指定:]"));
+                        str = str.Substring(str.LastIndexOf("[配送日時指定"));
                         str = str.Replace(" ", Environment.NewLine);
                         s_str = str.Split('\n');
                         if (s_str.Length > 2)

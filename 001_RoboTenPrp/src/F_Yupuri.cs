@@ -271,7 +271,7 @@ namespace RoboTenPrp
 					str1 = dr[cnt]["備考"].ToString();
 					if(str1.Contains("[配送日時指定")){
 						//"[配送日時指定:]2015年3月1日(日) 18時-20時[ ]";
-						str1 = str1.Substring(str1.LastIndexOf("[配送日時指定:]"));
+						str1 = str1.Substring(str1.LastIndexOf("[配送日時指定"));
 						str1 = str1.Replace(" ","\r\n");
 						//[配送日時指定:]
 						//2015年3月1日(日)

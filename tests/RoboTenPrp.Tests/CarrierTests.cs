@@ -29,6 +29,12 @@ namespace RoboTenPrp.Tests
                 + "(2,1,'R-002','佐藤 花子','大阪府大阪市北区2-2','530-0001','06-2222-2222','鈴木 一郎','京都府京都市3-3','600-0001','075-333-3333','" + carrier + "','通常','代金引換',3000,2,1500,'B-2','みかん','1','処理済','午前中','')");
         }
 
+        // Order 1's time slot only in its remark, under a tag with a full-width colon.
+        static void Remark()
+        {
+            new SQLiteOrderCommon().ExecuteNonQuery("update 受注T set 備考='[配送日時指定：] 2024/01/06 14時-16時' where ID=1");
+        }
+
         // The main window's grid: all open orders, filtered to one status, as treeView1_Dysp shows them.
         DataGridView MainGrid()
         {
@@ -83,6 +89,7 @@ namespace RoboTenPrp.Tests
         public void YamatoB2WritesTheOrdersAndReadsTheResultBack()
         {
             TwoOrders("ヤマト運輸");
+            Remark();
             DataGridView dgv = MainGrid();
             string dir = TestEnv.Dir(), outFile = Path.Combine(dir, "b2.csv");
             Run(new F_YamatoB2(AllRows("ヤマト"), 0, dgv), "B2用CSV保存", outFile);
@@ -90,6 +97,7 @@ namespace RoboTenPrp.Tests
             Assert.Equal(3, l.Length);
             Assert.Contains("\"お客様管理番号\"", l[0]);
             Assert.Contains("\"1a1\"", l[1]);
+            Assert.Contains("\"1416\"", l[1]);       // 配達時間帯 from the remark
             Assert.Contains("\"1a2\"", l[2]);
             Assert.Contains("\"3000\"", l[2]);       // コレクト代金引換額
             Assert.Contains("\"佐藤 花子\"", l[2]);   // ご依頼主名: the buyer sends to another address
@@ -111,6 +119,7 @@ namespace RoboTenPrp.Tests
         public void YupuriWritesTheOrdersAndReadsTheResultBack()
         {
             TwoOrders("日本郵便");
+            Remark();
             DataGridView dgv = MainGrid();
             string dir = TestEnv.Dir(), outFile = Path.Combine(dir, "yu.csv");
             Run(new F_Yupuri(AllRows("郵便"), 0, dgv), "ゆうぷりR CSV保存", outFile);
@@ -118,6 +127,7 @@ namespace RoboTenPrp.Tests
             Assert.Equal(3, l.Length);
             Assert.Contains("\"お客様側管理番号\"", l[0]);
             Assert.Contains("\"1a1\"", l[1]);
+            Assert.Contains("\"53\"", l[1]);   // 14時-16時 from the remark
             Assert.Contains("\"51\"", l[2]);   // 午前中
             Assert.Contains("\"3000\",\"0\",\"0\",\"2\"", l[2]);   // 代引金額, 元／着払／代引 = 2
 
@@ -165,9 +175,14 @@ namespace RoboTenPrp.Tests
         {
             TwoOrders("西濃運輸");
             new SQLiteShipCommon().ExecuteNonQuery("update 西濃T set 荷送人コード='0123456789',元着区分='1：元払',原票区分='1：通常'");
+            new SQLiteOrderCommon().ExecuteNonQuery("update 受注T set お届け時間帯='夜' where ID=1");   // one letter: reported, the order still written
             DataGridView dgv = MainGrid();
             string dir = TestEnv.Dir(), outFile = Path.Combine(dir, "se.csv");
-            Run(new F_Seino(AllRows("西濃"), 0, dgv), "マジックⅡ用CSV保存", outFile);
+            Ui build = new Ui(Ui.Default());
+            F_Seino fw = new F_Seino(AllRows("西濃"), 0, dgv);
+            build.Dispose();
+            Assert.Contains("ID：1 のお届け時間帯が不正です。\n画面を閉じて修正してください。", build.Messages);
+            Run(fw, "マジックⅡ用CSV保存", outFile);
             string[] l = Lines(outFile);
             Assert.Equal(2, l.Length);
             Assert.StartsWith("\"0123456789\",\"\",\"\",\"\",\"1\",\"1\",\"1\"", l[0]);
@@ -175,7 +190,8 @@ namespace RoboTenPrp.Tests
             Assert.EndsWith("\"3000\"", l[1]);   // 品代金
 
             string res = Csv(dir, "res.csv", "お問合せ番号,管理番号,出荷予定日\n5550001,2,20240110\n5550009,9,20240110\n");
-            F_Seino f = new F_Seino(AllRows("西濃").Take(1).ToArray(), 1, dgv);
+            F_Seino f;
+            using (new Ui(Ui.Default())) f = new F_Seino(AllRows("西濃").Take(1).ToArray(), 1, dgv);
             Ui ui = Run(f, "マジックⅡ用CSV取り込み", res);
             Assert.Equal("5550001", Db(2)["配送番号"]);
             Assert.Equal("2024/01/10", Db(2)["発送日"]);
