@@ -181,7 +181,7 @@ namespace RoboTenPrp
                 {
                     Console.WriteLine(ex.Message);
 
-                    return;
+                    throw;
                 }
             }
         }
