@@ -505,12 +505,12 @@ namespace RoboTenPrp
                             break;
                         }
                         // When unread markers are present, ApprovePointCheck ticks them and
-                        // ApprovePoint clicks B011. Otherwise the rows on the current page are
-                        // read. The grid is shown only if flgOrderGet says the last row was
-                        // reached.
+                        // ApprovePoint clicks B011; the page that follows runs 212 again.
+                        // Otherwise the rows on the current page are read. The grid is shown
+                        // only if flgOrderGet says the last row was reached.
                         if (ApprovePointCheck() && !flgOrderGet)
                             getOrderNum();
-                        else ApprovePoint();
+                        else { ApprovePoint(); if (!flgOrderGet) break; }
                         if (flgOrderGet)
                         {
                             ListOrderNum();
