@@ -23,6 +23,17 @@ namespace RoboTenPrp.Tests
             return new SQLiteOrderCommon().ExecuteDataTable("select ID,受注番号,注文者氏名,商品名,商品コード,個数,単価,ロボ店長ステータス from 受注T order by ID");
         }
 
+        // Moves processed orders older than six months out of 受注T, then closes the window.
+        static void Archive()
+        {
+            using (new Ui(Ui.Default()))
+            using (F_Main f = Open(TestEnv.Dir()))
+            {
+                Click(f, "対象6ヶ月より前ToolStripMenuItem");
+                f.Close();
+            }
+        }
+
         // Export through SaveCSV (file dialog answered with path), then close the window.
         static void Export(string bk, string path)
         {
@@ -154,12 +165,7 @@ namespace RoboTenPrp.Tests
             AddOrder(2, "A-2", "佐藤", "処理済", DateTime.Today.AddMonths(-2).ToString("yyyy/MM/dd HH:mm:ss"));
             AddOrder(3, "A-3", "鈴木", "新規", DateTime.Today.AddMonths(-9).ToString("yyyy/MM/dd HH:mm:ss"));
             new SQLiteConfigCommon().ExecuteNonQuery("update 共通T set ID_No=4");
-            using (new Ui(Ui.Default()))
-            using (F_Main f = Open(TestEnv.Dir()))
-            {
-                Click(f, "対象6ヶ月より前ToolStripMenuItem");
-                f.Close();
-            }
+            Archive();
             Assert.Equal(new[] { "2", "3" }, Orders().Rows.Cast<DataRow>().Select(r => r["ID"].ToString()));
             Assert.Equal("4", new SQLiteConfigCommon().ExecuteDataTable("select ID_No from 共通T").Rows[0][0].ToString());
             string dir = Path.GetDirectoryName(new SQLiteOrderCommon().db_path.Replace('\\', '/'));
@@ -167,12 +173,7 @@ namespace RoboTenPrp.Tests
             // Without the blank order_p_old.db the archive is made all the same.
             File.Delete(Path.Combine(dir, "order_p_old.db"));
             AddOrder(4, "A-4", "田中", "処理済", DateTime.Today.AddMonths(-7).ToString("yyyy/MM/dd HH:mm:ss"));
-            using (new Ui(Ui.Default()))
-            using (F_Main f = Open(TestEnv.Dir()))
-            {
-                Click(f, "対象6ヶ月より前ToolStripMenuItem");
-                f.Close();
-            }
+            Archive();
             Assert.Equal(new[] { "2", "3" }, Orders().Rows.Cast<DataRow>().Select(r => r["ID"].ToString()));
             var archived = Directory.GetFiles(dir, "order_p_old*.db").SelectMany(p =>
             {
